@@ -1,0 +1,21 @@
+/// <summary>
+/// Spins this object about its vertical axis at 6 degrees a second, one full turn per minute.
+/// </summary>
+[System.Serializable]
+public class girarOBJETO : UnityEngine.MonoBehaviour
+{
+	public float velocidadGiro;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		transform.Rotate((float)0, 6 * UnityEngine.Time.deltaTime, (float)0);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

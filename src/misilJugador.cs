@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime; [Serializable]
+public class misilJugador : MonoBehaviour
+{
+    public float  seDestruyeEn ;
+    public GameObject  explosion ;
+    public float  velocidadMisil ;
+    public GameObject radioMuerte;
+    public virtual void Start()
+    {
+    }
+    public virtual void Update()
+    {
+        Destroy(gameObject,seDestruyeEn);
+        transform.Translate(0,0,velocidadMisil*Time.deltaTime);
+    }
+    public virtual void OnTriggerEnter(Collider collisionInfo)
+    {
+        if (collisionInfo.gameObject.tag == "obstaculo")
+        {
+            GameObject  Square  = (GameObject) Instantiate(explosion,transform.position,transform.rotation);
+            Square.name = "boom";
+            GameObject Square2 = (GameObject)Instantiate(radioMuerte, transform.position, transform.rotation);
+            Square2.name = "sss";
+            sonidoCamara.huboExplosion = true;
+            Destroy(gameObject);
+        }
+        if (collisionInfo.gameObject.tag == "enemigo")
+        {
+            GameObject Square = (GameObject)Instantiate(explosion, transform.position, transform.rotation);
+            Square.name = "boom";
+            GameObject Square2 = (GameObject)Instantiate(radioMuerte, transform.position, transform.rotation);
+            Square2.name = "sss";
+            sonidoCamara.huboExplosion = true;
+            Destroy(gameObject);
+        }
+    }
+}
