@@ -82,7 +82,7 @@ public class CiervoAnimaciones : MonoBehaviour
 			muere = false;
 			animation.Play("death");
 			generadorDeCiervos.generarCiervo = true;
-			vidasYpuntos.ciervosMuertos += 1;
+			vidasYpuntos.enemigosMuertos += 1;
 		}
 
 		// murio stays true after death, so a dead deer never flees or reacts to shots again.

@@ -1,7 +1,7 @@
 /// <summary>
-/// Feeds the three bar values in barraTripleValores. Start loads the saved habilidad, experiencia
-/// and dinero, but Update then runs every frame and overwrites the bars with this component's
-/// habilidad, experiencia and premios fields.
+/// Feeds the three bar values in barraTripleValores. Start shows its panel and loads the saved
+/// habilidad, experiencia and dinero, but Update then runs every frame and overwrites the bars
+/// with this component's habilidad, experiencia and premios fields.
 /// </summary>
 [System.Serializable]
 public class manejadorDatosGlobales : UnityEngine.MonoBehaviour
@@ -13,6 +13,7 @@ public class manejadorDatosGlobales : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
+		barraTripleValores.mostrarBarra = true;
 		dinero = UnityEngine.PlayerPrefs.GetInt("dinero");
 		barraTripleValores.valorBarra1Pubico = UnityEngine.PlayerPrefs.GetInt("habilidad");
 		barraTripleValores.valorBarra2Pubico = UnityEngine.PlayerPrefs.GetInt("experiencia");
