@@ -141,8 +141,8 @@ public class Host
 	}
 
 	/// <summary>
-	/// Attaches the script and sets its public fields as Unity's inspector would; art, sound and
-	/// prefab fields left unset get a blank placeholder named after the field.
+	/// Attaches the script and sets its public fields as Unity's inspector would: text left unset is
+	/// empty, and art, sound and prefab fields left unset get a blank placeholder named after the field.
 	/// </summary>
 	void Add(GameObject go, string className, string rest)
 	{
@@ -158,7 +158,7 @@ public class Host
 			if (given.TryGetValue(field.Name, out value))
 				field.SetValue(script, Value(field.FieldType, value));
 			else if (field.GetValue(script) == null)
-				field.SetValue(script, Placeholder(field.FieldType, field.Name));
+				field.SetValue(script, field.FieldType == typeof(string) ? "" : Placeholder(field.FieldType, field.Name));
 		}
 	}
 
