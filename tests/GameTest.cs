@@ -13,7 +13,7 @@ using Xunit;
 /// Each test starts from an empty scene, empty saved values and the scripts' statics as they are
 /// when the game starts, then drives the scripts through the host's own commands.
 /// </summary>
-public abstract class GameTest
+public abstract class GameTest : IDisposable
 {
 	readonly Host host = new Host(TextWriter.Null);
 
@@ -28,6 +28,12 @@ public abstract class GameTest
 			if (type.TypeInitializer != null)
 				type.TypeInitializer.Invoke(null, null);
 		}
+	}
+
+	/// <summary>No script may throw along the way: Unity would log it and go on, which hides a broken job.</summary>
+	public void Dispose()
+	{
+		Assert.DoesNotContain(Log, l => l.StartsWith("error"));
 	}
 
 	protected void Run(string commands)

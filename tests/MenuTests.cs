@@ -115,6 +115,10 @@ public class MenuTests : GameTest
 		Assert.Equal("ep2", Application.loadedLevelName);
 		Run("pref VengoDesdeNivel=SI\n" + Map + "press Back");
 		Assert.Equal("campania", Application.loadedLevelName);
+		Run(Map + "press Armory");
+		Assert.Equal("Armeria", Application.loadedLevelName);
+		Run(Map + "key escape\nrun 2");
+		Assert.Equal(new[] { "level Armeria", "level campania" }, Log.GetRange(Log.Count - 2, 2));
 	}
 
 	[Fact]
