@@ -63,8 +63,6 @@ namespace UnityEngine
 			PlayerPrefs.DeleteAll();
 			GUI.color = Color.white;
 			Application.loadedLevelName = null;
-			Screen.width = 800;
-			Screen.height = 480;
 		}
 
 		public static void Record(string kind, Object subject, string detail)
