@@ -7,11 +7,6 @@ public class EnemyTests : GameTest
 	const string Soldier = "obj camara\nadd camara sonidoCamara\nobj jugador jugador 0 0 20\nadd jugador BOTONERACAMARA\n"
 		+ "obj soldado\nadd soldado pruebaAnimacionesSoldado animacion2=true animacionGuardia=true\n";
 
-	static int Count(string happening)
-	{
-		return Log.Count(l => l == happening);
-	}
-
 	[Fact]
 	public void SoldierPatrolsThenShootsAtThePlayerOnceClose()
 	{

@@ -56,6 +56,11 @@ public abstract class GameTest : IDisposable
 		get { return Engine.log.Select(h => h.ToString()).ToList(); }
 	}
 
+	protected static int Count(string happening)
+	{
+		return Log.Count(l => l == happening);
+	}
+
 	protected static List<string> Texts
 	{
 		get { return Engine.drawn.Select(d => d.text).ToList(); }

@@ -8,11 +8,6 @@ public class WeaponTests : GameTest
 		+ "obj canon\nadd canon disparadorCazador\nobj lanzador\nadd lanzador disparadorCazador soyDisparadorGranadas=true\n"
 		+ "obj arma\nadd arma efectoResplandorArma\nrun 1\n";
 
-	static int Count(string happening)
-	{
-		return Log.Count(l => l == happening);
-	}
-
 	[Fact]
 	public void ChangeWeaponCyclesThroughOwnedWeaponsAndShowsTheModel()
 	{
