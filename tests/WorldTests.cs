@@ -135,7 +135,7 @@ public class WorldTests : GameTest
 		Run("obj anuncios\nadd anuncios mediacionHeyzap testeoPrendido=true voyAusarVideo=true dispararSiempreUnaVez=true\nrun 1");
 		Assert.Equal(new[] { "ad HeyzapAds.Start YOUR_HEYZAP_PUBLISHER_ID", "ad HeyzapAds.ShowMediationTestSuite", "ad HZVideoAd.Fetch" }, Log);
 		Run("run 100");
-		Assert.Equal(1, Log.Count(l => l == "ad HZInterstitialAd.Show"));
+		Assert.Equal(1, Count("ad HZInterstitialAd.Show"));
 		mediacionHeyzap.disparoMuestraVideo = true;
 		Run("run 2");
 		Assert.Equal("ad HZVideoAd.Show", Log.Last());
