@@ -112,6 +112,9 @@ public class Host
 				foreach (Drawn d in Engine.drawn)
 					output.WriteLine(d);
 				break;
+			case "off":
+				Find(w[1]).SetActiveRecursively(false);
+				break;
 			case "show":
 				Show(Find(w[1]));
 				break;
@@ -187,8 +190,8 @@ public class Host
 
 	void Show(GameObject go)
 	{
-		output.WriteLine(go.name + " tag=" + go.tag + " active=" + go.activeSelf + " position=" + go.transform.position + " rotation=" + go.transform.rotation.eulerAngles);
-		foreach (MonoBehaviour script in go.components.OfType<MonoBehaviour>())
-			output.WriteLine("  " + script.GetType().Name + ": " + string.Join(" ", script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Select(f => f.Name + "=" + f.GetValue(script))));
+		output.WriteLine(go.name + " tag=" + go.tag + " active=" + go.activeSelf + " position=" + go.transform.position + " rotation=" + go.transform.rotation.eulerAngles + " localScale=" + go.transform.localScale);
+		foreach (Component c in go.components.Where(c => !(c is Transform)))
+			output.WriteLine("  " + c.GetType().Name + ": " + string.Join(" ", c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Select(f => f.Name + "=" + f.GetValue(c))));
 	}
 }

@@ -96,8 +96,8 @@ public class MenuTests : GameTest
 		Assert.Contains("Episode : 1", Texts);
 		Run("press GO\npress GO Now!\nrun 1");
 		Assert.Contains("25%", Texts);
-		Run("press NEXT\npress imagenBotonNivel");
-		Assert.Equal(new[] { "level l1", "level l2" }, Log.FindAll(l => l.StartsWith("level")));
+		Run("press NEXT\npress imagenBotonNivel@450,100\npress imagenBotonNivel@250,100");
+		Assert.Equal(new[] { "level l2" }, Log.FindAll(l => l.StartsWith("level")));
 	}
 
 	[Fact]
@@ -107,10 +107,17 @@ public class MenuTests : GameTest
 		Assert.Contains("50%", Texts);
 		Assert.Equal("", PlayerPrefs.GetString("episodio2Habilitado"));
 		Assert.Equal("le", Application.loadedLevelName);
-		Run(Map + "run 1\npress imagenBotonNivel");
+		Run(Map + "run 1\npress imagenBotonNivel@650,100\npress imagenBotonNivel@450,100");
 		Assert.DoesNotContain("level l4", Log);
-		Assert.Contains("level l3", Log);
-		Run("pref n4=SI\n" + Map + "run 1\npress NEXT");
+		Assert.Equal("l3", Application.loadedLevelName);
+		Run("pref n4=SI\n");
+		string[] places = { "50,100", "250,100", "450,100", "650,100" };
+		for (int i = 0; i < places.Length; i++)
+		{
+			Run(Map + "run 1\npress imagenBotonNivel@" + places[i]);
+			Assert.Equal("l" + (i + 1), Application.loadedLevelName);
+		}
+		Run(Map + "run 1\npress NEXT");
 		Assert.Equal("SI", PlayerPrefs.GetString("episodio2Habilitado"));
 		Assert.Equal("ep2", Application.loadedLevelName);
 		Run("pref VengoDesdeNivel=SI\n" + Map + "press Back");

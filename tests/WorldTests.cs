@@ -95,9 +95,8 @@ public class WorldTests : GameTest
 	[Fact]
 	public void SceneryTurnsSwaysShowsGrassAndWalks()
 	{
-		Run("obj molino\nadd molino girarOBJETO\nobj hierba\nadd hierba efectoRotacionPasto\nobj sector\nobj pasto\nadd pasto PASTO soyPasto=true sectorPasto=@sector\n"
+		Run("obj molino\nadd molino girarOBJETO\nobj hierba\nadd hierba efectoRotacionPasto\nobj sector\noff sector\nobj pasto\nadd pasto PASTO soyPasto=true sectorPasto=@sector\n"
 			+ "obj soldadito\nadd soldadito animacionSoldadoMenu\nobj fueguito\nadd fueguito animacionSoldadoMenu soyFueguito=true");
-		Obj("sector").SetActiveRecursively(false);
 		Run("run 60");
 		Assert.Equal(6, Obj("molino").transform.rotation.eulerAngles.y, 3);
 		Assert.Equal(1, Obj("hierba").transform.rotation.eulerAngles.y, 1);

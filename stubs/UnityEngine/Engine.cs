@@ -40,7 +40,7 @@ namespace UnityEngine
 		public static readonly List<GameObject> objects = new List<GameObject>();
 		public static readonly List<Happening> log = new List<Happening>();
 		public static readonly List<Drawn> drawn = new List<Drawn>();
-		/// <summary>The text or texture name of the GUI button that the host holds pressed.</summary>
+		/// <summary>The text or texture name of the GUI button that the host holds pressed, or NAME@X,Y for the one whose rect starts there.</summary>
 		public static string pressed;
 		public static int frame;
 		static readonly Dictionary<GameObject, float> destroyAt = new Dictionary<GameObject, float>();

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		public virtual string name { get; set; }
 
 		/// <summary>Clones the object with its components and their field values into the scene.</summary>
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
@@ -104,6 +104,13 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject;
+
+		/// <summary>As in Unity, a component's name is its GameObject's.</summary>
+		public override string name
+		{
+			get { return gameObject.name; }
+			set { gameObject.name = value; }
+		}
 
 		public Transform transform { get { return gameObject.transform; } }
 		public Animation animation { get { return gameObject.Needed<Animation>(); } }

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine, not Unity itself: time, input, saved values, levels, screen,
 // random numbers and the immediate-mode GUI, which records what it draws instead of drawing it.
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace UnityEngine
 {
@@ -116,7 +117,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Records each label, button and texture with GUI.color; a button is true while the host presses it.</summary>
+	/// <summary>Records each label, button and texture with GUI.color; a button is true while the host presses it, by its text alone or as text@x,y.</summary>
 	public static class GUI
 	{
 		public static Matrix4x4 matrix;
@@ -136,7 +137,7 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text)
 		{
 			Draw("button", position, text);
-			return text == Engine.pressed;
+			return text == Engine.pressed || text + "@" + string.Format(CultureInfo.InvariantCulture, "{0:0.##},{1:0.##}", position.x, position.y) == Engine.pressed;
 		}
 
 		public static bool Button(Rect position, Texture image)
