@@ -23,8 +23,8 @@ public class vidasYpuntos : MonoBehaviour {
     public Texture BOTONhelp;
 
     /// <summary>
-    /// Static values survive a scene load, and Start here resets only puntos and vidas;
-    /// enemigosMuertos and the other statics keep whatever they last held.
+    /// Static values survive a scene load, and Start here resets only puntos, vidas and
+    /// enemigosMuertos; the other statics keep whatever they last held.
     /// </summary>
     [NonSerialized]
     public static int puntos;
@@ -179,6 +179,7 @@ public class vidasYpuntos : MonoBehaviour {
         puntos = 0;
         unaVez = true;
         vidas = 100;
+        enemigosMuertos = 0;
 
 	}
     public float contador2Mensaje;

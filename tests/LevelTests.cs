@@ -86,7 +86,10 @@ public class LevelTests : GameTest
 	[Fact]
 	public void VictoryGreysAndWithholdsTheRewardsOfUnmetGoals()
 	{
-		Run(Hud + "minimoEnemMuertosRecom=1\nobj fin\nadd fin FinalNivelTrigger nivelGanado=n1" + Playing + "run 1900\nenter fin jugador\nrun 1");
+		vidasYpuntos.enemigosMuertos = 2; // kills of an earlier level
+		Run(Hud + "minimoEnemMuertosRecom=1\nobj fin\nadd fin FinalNivelTrigger nivelGanado=n1" + Playing);
+		Assert.Contains("Kills: 0", Texts);
+		Run("run 1900\nenter fin jugador\nrun 1");
 		Assert.Equal(Color.grey, Drawn("botonRECOMPENSAgranada").color);
 		Assert.Equal(Color.grey, Drawn("botonRECOMPENSAbazoka").color);
 		Run("press botonRECOMPENSAgranada\npress botonRECOMPENSAbazoka\npress Armory");
