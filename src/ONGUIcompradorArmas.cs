@@ -89,10 +89,11 @@ public class ONGUIcompradorArmas : MonoBehaviour
     public float posicionVbotonIr;
 
     /// <summary>
-    /// Scene names passed to Application.LoadLevel by the BACK and GO! buttons.
+    /// Scene names passed to Application.LoadLevel by the BACK, GO! and More Games! buttons.
     /// </summary>
     public String volverA;
     public String irA;
+    public String irAMoreGames;
 
     public Texture imagenFondoMenu;
 
@@ -467,7 +468,7 @@ public class ONGUIcompradorArmas : MonoBehaviour
 
         if (habilitoBotonMoreGames == true)
             if (GUI.Button(new Rect(posicionHbotonMoreGam, posicionVbotonMoreGam, 300, 50), "More Games!"))
-                Application.LoadLevel(irA);
+                Application.LoadLevel(irAMoreGames);
 
         
         // Pairs with the BeginArea near the top of OnGUI.

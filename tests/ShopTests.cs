@@ -5,7 +5,7 @@ public class ShopTests : GameTest
 {
 	const string Armory = "obj armeria\nadd armeria ArmeriaONGUI volverA=menu\nrun 1\n";
 	const string Shop = "obj tienda\nadd tienda ONGUIcompradorArmas boton1Visible=true boton2Visible=true condicionDineroBot2=1600 "
-		+ "habilitoDinero=true habilitoBotonMoreGames=true textBoton1=Botas irA=nivel volverA=menu ";
+		+ "habilitoDinero=true habilitoBotonMoreGames=true textBoton1=Botas irA=nivel volverA=menu irAMoreGames=otrosJuegos ";
 
 	[Fact]
 	public void ArmoryShowsTheNextWeaponAndSellsItAndItsAmmo()
@@ -82,7 +82,7 @@ run 1");
 		Assert.Equal(400, PlayerPrefs.GetInt("dinero"));
 		Assert.Equal("", PlayerPrefs.GetString("boton1Comprado"));
 		Run("press More Games!");
-		Assert.Equal("nivel", Application.loadedLevelName);
+		Assert.Equal("otrosJuegos", Application.loadedLevelName);
 		Run(Shop + "\nrun 1\npress BACK");
 		Assert.Equal("menu", Application.loadedLevelName);
 	}
