@@ -1,7 +1,7 @@
 /// <summary>
 /// Feeds the three bar values in barraTripleValores. Start shows its panel and loads the saved
-/// habilidad, experiencia and dinero, but Update then runs every frame and overwrites the bars
-/// with this component's habilidad, experiencia and premios fields.
+/// habilidad, experiencia and dinero into this component's fields, and Update then copies those
+/// fields to the bars every frame.
 /// </summary>
 [System.Serializable]
 public class manejadorDatosGlobales : UnityEngine.MonoBehaviour
@@ -15,8 +15,8 @@ public class manejadorDatosGlobales : UnityEngine.MonoBehaviour
 	{
 		barraTripleValores.mostrarBarra = true;
 		dinero = UnityEngine.PlayerPrefs.GetInt("dinero");
-		barraTripleValores.valorBarra1Pubico = UnityEngine.PlayerPrefs.GetInt("habilidad");
-		barraTripleValores.valorBarra2Pubico = UnityEngine.PlayerPrefs.GetInt("experiencia");
+		barraTripleValores.valorBarra1Pubico = habilidad = UnityEngine.PlayerPrefs.GetInt("habilidad");
+		barraTripleValores.valorBarra2Pubico = experiencia = UnityEngine.PlayerPrefs.GetInt("experiencia");
 		barraTripleValores.valorBarra3Pubico = UnityEngine.PlayerPrefs.GetInt("dinero");
 	}
 
@@ -24,7 +24,7 @@ public class manejadorDatosGlobales : UnityEngine.MonoBehaviour
 	{
 		barraTripleValores.valorBarra1Pubico = habilidad;
 		barraTripleValores.valorBarra2Pubico = experiencia;
-		barraTripleValores.valorBarra3Pubico = premios;
+		barraTripleValores.valorBarra3Pubico = dinero;
 	}
 
 	public virtual void Main()

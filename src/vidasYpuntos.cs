@@ -441,8 +441,7 @@ public class vidasYpuntos : MonoBehaviour {
                 Application.LoadLevel("Armeria");
 
 	        }
-	        // Retry loads salirHacia, the same scene that Leave and Next load, after adding the
-	        // medals and clearing the shared flags.
+	        // Retry loads nivelToRetry after adding the medals and clearing the shared flags.
 	        if(GUI.Button(new Rect(440,390,120,40),"Retry"))
 	        {
 
@@ -453,7 +452,7 @@ public class vidasYpuntos : MonoBehaviour {
                 activarSalida = false;
 
 
-                Application.LoadLevel(salirHacia);
+                Application.LoadLevel(nivelToRetry);
 
 	        }
 	    }

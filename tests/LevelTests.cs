@@ -102,7 +102,7 @@ public class LevelTests : GameTest
 	[Fact]
 	public void DefeatComesWhenTheLastLifeIsLost()
 	{
-		Run(Hud + "\nobj enemigo1 0 0 10\nadd enemigo1 enemigo" + Playing);
+		Run(Hud + "nivelToRetry=esteNivel\nobj enemigo1 0 0 10\nadd enemigo1 enemigo" + Playing);
 		vidasYpuntos.vidas = 1;
 		Run("run 905");
 		Assert.Contains("destroy enemigo1", Log);
@@ -112,7 +112,7 @@ public class LevelTests : GameTest
 		Run("press Retry");
 		Assert.Equal(3, PlayerPrefs.GetInt("medallas"));
 		Assert.Equal("SI", PlayerPrefs.GetString("VengoDesdeNivel"));
-		Assert.Equal("siguiente", Application.loadedLevelName);
+		Assert.Equal("esteNivel", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -150,5 +150,6 @@ public class LevelTests : GameTest
 		Assert.Contains("Equipment:", Texts);
 		Assert.Contains("Money: $ 450", Texts);
 		Assert.Equal(new[] { 46.2f, 46.2f, 41.25f }, Engine.drawn.Where(d => d.text == "TexturaCarga1").Select(d => d.rect.width));
+		Assert.Equal(new[] { 30f, 15f, 450f }, new[] { barraTripleValores.valorBarra1Pubico, barraTripleValores.valorBarra2Pubico, barraTripleValores.valorBarra3Pubico });
 	}
 }
