@@ -6,6 +6,7 @@ public class enemigo : MonoBehaviour
     public GameObject  sangre ;
     public float  tiempoVida ;
     public Transform  jugador ;
+    public bool  meDieron ;
     public virtual void Start()
     {
     }
@@ -14,7 +15,7 @@ public class enemigo : MonoBehaviour
         jugador = BOTONERACAMARA.posicionJugador;
         transform.LookAt(jugador);
         tiempoVida += Time.deltaTime;
-        if (tiempoVida >= 15)
+        if (tiempoVida >= 15 && !meDieron)
         {
             vidasYpuntos.vidas--;
             vidasYpuntos.meDieron = true;
@@ -30,6 +31,8 @@ public class enemigo : MonoBehaviour
     }
     public virtual void OnMouseDown()
     {
+        if (meDieron) return;
+        meDieron = true;
         GameObject  Square  = (GameObject) Instantiate(sangre,transform.position,transform.rotation);
         Square.name = "sangre";
         sonidoCamara.huboMuerteEnem = true;

@@ -27,7 +27,7 @@ public Transform jugador;
 	
 	public virtual void OnTriggerStay( Collider collisionInfo  )
 	{
-		if (collisionInfo.gameObject.tag == "balaJugador")
+		if (collisionInfo.gameObject.tag == "balaJugador" && meDieron == false)
 		{
 			meDieron = true;
 			GameObject g = (GameObject) Instantiate (  sangre, transform.position + new Vector3 ( 0,3.5f , -1) , transform.rotation);

@@ -388,7 +388,7 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 
 	public virtual void OnTriggerEnter(UnityEngine.Collider collisionInfo)
 	{
-		if (collisionInfo.gameObject.tag == "balaJugador")
+		if (collisionInfo.gameObject.tag == "balaJugador" && !meDieron)
 		{
 			// Destruction waits 5 s, which leaves time for the death clip set off by meDieron. A
 			// player bullet is worth 75 points and 50 money.
@@ -427,7 +427,7 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 		}
 		// A radioMuerte hit marks the soldier dead and pays 40 points and 50 money, but does not
 		// schedule destruction.
-		if (collisionInfo.gameObject.tag == "radioMuerte")
+		if (collisionInfo.gameObject.tag == "radioMuerte" && !meDieron)
 		{
 			UnityEngine.GameObject girar0;
 			girar0 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(sangre, transform.position + new UnityEngine.Vector3((float)0, 3.5f, (float)(-1)), transform.rotation);

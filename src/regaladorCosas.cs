@@ -33,7 +33,6 @@ public int cantidadAregalar;
 	if (borraAnterioryRegala)
 	{
 		if (regalarBalasPistola)PlayerPrefs.SetInt("balasPistola" , cantidadAregalar);
-		if (regalarBalasPistola)PlayerPrefs.SetInt("balasAmetralladoraREGALO" , cantidadAregalar);
 		if (regalarVida)vidasYpuntos.vidas += 40;
 		if (regalarBalasAmetralladora)PlayerPrefs.SetInt("balasAmetralladoraREGALO" , cantidadAregalar);
 		if (regalarBalasRifle)PlayerPrefs.SetInt("balasRifleREGALO" , cantidadAregalar);
@@ -44,6 +43,8 @@ public int cantidadAregalar;
 	}	
 	else
 	{
+	if (regalarBalasPistola)PlayerPrefs.SetInt("balasPistola" , PlayerPrefs.GetInt("balasPistola") + cantidadAregalar);
+	if (regalarVida)vidasYpuntos.vidas += 40;
 	if (regalarBalasAmetralladora)PlayerPrefs.SetInt("balasAmetralladoraREGALO" , PlayerPrefs.GetInt("balasAmetralladoraREGALO") +  cantidadAregalar);
 	if (regalarBalasRifle)PlayerPrefs.SetInt("balasRifleREGALO" , PlayerPrefs.GetInt("balasRifleREGALO") + cantidadAregalar);
 	if (regalarBalasGranada)PlayerPrefs.SetInt("balasGranadaREGALO" , PlayerPrefs.GetInt("balasGranadaREGALO") +  cantidadAregalar);            

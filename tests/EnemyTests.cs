@@ -26,7 +26,7 @@ public class EnemyTests : GameTest
 	[Fact]
 	public void SoldierDiesToABulletOrABlastAndPays()
 	{
-		Run(Soldier + "obj otro\nadd otro pruebaAnimacionesSoldado animacion3=true\nrun 1\nenter soldado balaJugador\nenter otro radioMuerte\nrun 1");
+		Run(Soldier + "obj otro\nadd otro pruebaAnimacionesSoldado animacion3=true\nrun 1\nenter soldado balaJugador\nenter otro radioMuerte\nrun 1\nenter soldado balaJugador\nenter otro radioMuerte\nenter otro balaJugador\nrun 1");
 		Assert.Equal(115, vidasYpuntos.puntos);
 		Assert.Equal(100, vidasYpuntos.dinero);
 		Assert.Contains("animation soldado MG_Die_on_back", Log);
@@ -61,9 +61,10 @@ public class EnemyTests : GameTest
 		Assert.Equal(1, Count("spawn bala(Clone)"));
 		Assert.Equal(90, Obj("francotirador").transform.rotation.eulerAngles.y, 3);
 		Assert.Contains("animation francotirador MG_TwoHhands_shooting_staying", Log);
-		Run("stay francotirador balaJugador\nrun 1");
+		Run("stay francotirador balaJugador\nrun 1\nstay francotirador balaJugador\nrun 1");
 		Assert.Equal(75, vidasYpuntos.puntos);
 		Assert.Equal(50, vidasYpuntos.dinero);
+		Assert.Equal(1, Count("spawn sangre"));
 		Assert.Equal("animation francotirador MG_Die_on_back", Log.Last());
 	}
 
@@ -100,8 +101,10 @@ public class EnemyTests : GameTest
 	[Fact]
 	public void ResettingPickupReplacesAmmoAndGivesLife()
 	{
-		Run("pref balasBazokaREGALO=5\nobj caja\nadd caja REGALADORcosas borraAnterioryRegala=true regalarBalasBazoka=true regalarVida=true cantidadAregalar=2\nenter caja jugador");
+		Run("pref balasBazokaREGALO=5\npref balasAmetralladoraREGALO=5\nobj caja\nadd caja REGALADORcosas borraAnterioryRegala=true regalarBalasBazoka=true regalarBalasPistola=true regalarVida=true cantidadAregalar=2\nenter caja jugador");
 		Assert.Equal(2, PlayerPrefs.GetInt("balasBazokaREGALO"));
+		Assert.Equal(2, PlayerPrefs.GetInt("balasPistola"));
+		Assert.Equal(5, PlayerPrefs.GetInt("balasAmetralladoraREGALO"));
 		Assert.Equal(40, vidasYpuntos.vidas);
 	}
 }
