@@ -49,7 +49,7 @@ public class ArmeriaONGUI : MonoBehaviour
 	public bool binocular;
 
 	// Use this for initialization
-	public new virtual void Start()
+	public virtual void Start()
 	{
 		// Weapons 1 and 5 are marked owned on every start, so the G-18 and the NIT-64 never need
 		// buying.
@@ -88,7 +88,7 @@ public class ArmeriaONGUI : MonoBehaviour
 		Time.timeScale = 1.0f;
 	}
 
-	public new virtual void OnGUI()
+	public virtual void OnGUI()
 	{
 		//Set a dimensions of a virtual desktop area
 		//iPhone4,5-->(480*320)
@@ -289,7 +289,7 @@ public class ArmeriaONGUI : MonoBehaviour
 	/// Advances the arrow animation, wraps the selection, then rebuilds the displayed stats from
 	/// armaNumero, using the boolean flags to route each number to one stat block.
 	/// </summary>
-	public new virtual void Update()
+	public virtual void Update()
 	{
 		efecto = efecto + 100 * Time.deltaTime;
 		// At 100 units per second the arrow restarts about every 1.8 seconds.
@@ -442,7 +442,7 @@ public class ArmeriaONGUI : MonoBehaviour
 		numArmaLocal = armaNumero;
 	}
 
-	public new virtual void Main()
+	public virtual void Main()
 	{
 	}
 

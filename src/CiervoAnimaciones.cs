@@ -53,7 +53,7 @@ public class CiervoAnimaciones : MonoBehaviour
 	public bool soyCiervoZona4;
 
 	// Use this for initialization
-	public new virtual void Start()
+	public virtual void Start()
 	{
 		// Each deer starts at its own zone number; if several zone flags are set, the last one
 		// checked (zone 4) wins.
@@ -71,7 +71,7 @@ public class CiervoAnimaciones : MonoBehaviour
 	}
 
 	// Update is called once per frame
-	public new virtual void Update()
+	public virtual void Update()
 	{
 
 		posicionCiervo = gameObject.transform;
@@ -137,7 +137,7 @@ public class CiervoAnimaciones : MonoBehaviour
 		}
 	}
 
-	public new virtual void OnTriggerEnter(Collider collisionInfo)
+	public virtual void OnTriggerEnter(Collider collisionInfo)
 	{
 		// Detection stays off until escuchaDisparo turns it back on, so repeated entries start
 		// only one coroutine.
@@ -179,7 +179,7 @@ public class CiervoAnimaciones : MonoBehaviour
 		}
 	}
 
-	public new virtual void OnTriggerStay(Collider collisionInfo)
+	public virtual void OnTriggerStay(Collider collisionInfo)
 	{
 		if (collisionInfo.gameObject.tag == "JugadorLejos")
 			tiempoHastaCorrer -= Time.deltaTime * 0.1f;
@@ -190,7 +190,7 @@ public class CiervoAnimaciones : MonoBehaviour
 	/// subtracts 2, 3 or 6 by zone, sends the deer fleeing toward the next zone and turns detection
 	/// back on.
 	/// </summary>
-	public new virtual IEnumerator escuchaDisparo()
+	public virtual IEnumerator escuchaDisparo()
 	{
 		yield return new WaitForSeconds(0.5f);
 		if (murio)
@@ -228,7 +228,7 @@ public class CiervoAnimaciones : MonoBehaviour
 		Destroy(gameObject, 60);
 	}
 
-	public new virtual void Main()
+	public virtual void Main()
 	{
 	}
 

@@ -9,16 +9,16 @@ using UnityEngine;
 public class NewBehaviourScript : MonoBehaviour
 {
 	// Use this for initialization
-	public new virtual void Start()
+	public virtual void Start()
 	{
 	}
 
 	// Update is called once per frame
-	public new virtual void Update()
+	public virtual void Update()
 	{
 	}
 
-	public new virtual void Main()
+	public virtual void Main()
 	{
 	}
 

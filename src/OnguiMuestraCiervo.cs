@@ -34,14 +34,14 @@ public class OnguiMuestraCiervo : MonoBehaviour
 	public string habilidad;
 
 	// Use this for initialization
-	public new virtual void Start()
+	public virtual void Start()
 	{
 		Time.timeScale = 1;
 		// Overwrites any inspector value, so GO! always loads WARnivel1.
 		irAnivel = "WARnivel1";
 	}
 
-	public new virtual void OnGUI()
+	public virtual void OnGUI()
 	{
 		float wGuia = Screen.width / 800.0f;
 		// Scale factors come from the 800x480 design size; on a 960x576 screen both are 1.2.
@@ -126,11 +126,11 @@ public class OnguiMuestraCiervo : MonoBehaviour
 	}
 
 	// Update is called once per frame
-	public new virtual void Update()
+	public virtual void Update()
 	{
 	}
 
-	public new virtual void Main()
+	public virtual void Main()
 	{
 	}
 }
