@@ -175,14 +175,14 @@ public class ONGUIcompradorArmas : MonoBehaviour
         float cocienteBoundsH = 0.0F;
         // Scale factors from the 800×480 design size to the real screen. On a 1600×960 screen both
         // are 2, so every rect below is given in design units and doubled when drawn.
-        cocienteBoundsW = (((float)(Screen.width)) / 800);
-        cocienteBoundsH = (((float)(Screen.height)) / 480);
+        cocienteBoundsW = Screen.width / 800f;
+        cocienteBoundsH = Screen.height / 480f;
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(cocienteBoundsW, cocienteBoundsH, 1));
         GUI.skin = menuSkin;
         // The area starts slightly above and to the left of the origin, by half the horizontal
         // factor and a twentieth of the vertical one; at 1600×960 that is (-1, -0.1) before
         // scaling. It is closed by the EndArea at the end of the method, which every call reaches.
-        GUILayout.BeginArea(new Rect(((((float)(Screen.width)) * 0) - (cocienteBoundsW / 2)), ((((float)(Screen.height)) * 0) - (cocienteBoundsH / 20)), areaWidth, areaHeight));
+        GUILayout.BeginArea(new Rect(Screen.width * 0 - cocienteBoundsW / 2, Screen.height * 0 - cocienteBoundsH / 20, areaWidth, areaHeight));
         //Fin de Código de OnGUIRes
 
         if (menuConFondo)

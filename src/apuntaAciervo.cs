@@ -1,11 +1,13 @@
+using UnityEngine;
+
 /// <summary>
 /// Turns this object every frame to face the transform in CiervoAnimaciones.posicionCiervo, which
 /// is read again each frame so a new target is picked up.
 /// </summary>
 [System.Serializable]
-public class apuntaAciervo : UnityEngine.MonoBehaviour
+public class apuntaAciervo : MonoBehaviour
 {
-	public UnityEngine.Transform target;
+	public Transform target;
 	public float tiempo;
 
 	public virtual void Start()
@@ -14,7 +16,7 @@ public class apuntaAciervo : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		tiempo = tiempo + UnityEngine.Time.deltaTime;
+		tiempo = tiempo + Time.deltaTime;
 		target = CiervoAnimaciones.posicionCiervo;
 		transform.LookAt(target);
 	}

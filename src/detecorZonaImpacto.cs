@@ -1,12 +1,14 @@
+using UnityEngine;
+
 /// <summary>
 /// Marks one body zone of a deer. When an object tagged balaJugador enters this trigger, it spawns
 /// the blood prefab at the zone and raises the static vidasYpuntos flag for the zone's kind:
 /// excellent, medium or bad.
 /// </summary>
 [System.Serializable]
-public class detecorZonaImpacto : UnityEngine.MonoBehaviour
+public class detecorZonaImpacto : MonoBehaviour
 {
-	public UnityEngine.GameObject sangre;
+	public GameObject sangre;
 	public bool soyimpactoExelente;
 	public bool soyimpactoMedio;
 	public bool soyimpactoMalo;
@@ -20,7 +22,7 @@ public class detecorZonaImpacto : UnityEngine.MonoBehaviour
 	{
 	}
 
-	public virtual void OnTriggerEnter(UnityEngine.Collider collisionInfo)
+	public virtual void OnTriggerEnter(Collider collisionInfo)
 	{
 		if (collisionInfo.gameObject.tag == "balaJugador")
 		{
@@ -28,24 +30,24 @@ public class detecorZonaImpacto : UnityEngine.MonoBehaviour
 			// spawns one blood copy per flag and raises every matching flag.
 			if (soyimpactoExelente)
 			{
-				UnityEngine.GameObject girar;
-				girar = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(sangre, transform.position, transform.rotation);
-				girar.name = (string)"sangre";
+				GameObject girar;
+				girar = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
+				girar.name = "sangre";
 				lala = true;
 				vidasYpuntos.huboTiroExcelente = true;
 			}
 			if (soyimpactoMedio)
 			{
-				UnityEngine.GameObject girar0303;
-				girar0303 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(sangre, transform.position, transform.rotation);
-				girar0303.name = (string)"sangre";
+				GameObject girar0303;
+				girar0303 = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
+				girar0303.name = "sangre";
 				vidasYpuntos.huboTiroMedio = true;
 			}
 			if (soyimpactoMalo)
 			{
-				UnityEngine.GameObject girar0;
-				girar0 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(sangre, transform.position, transform.rotation);
-				girar0.name = (string)"sangre";
+				GameObject girar0;
+				girar0 = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
+				girar0.name = "sangre";
 				vidasYpuntos.huboTiroMalo = true;
 			}
 		}

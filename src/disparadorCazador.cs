@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// Turns weapon requests into projectiles spawned at this object's position and rotation; other
 /// scripts raise the requests as static flags. Each Update reads the flags, clears them, sets sound
@@ -6,16 +8,16 @@
 /// the bazooka, pistol, both machine guns and the delayed rifle shot.
 /// </summary>
 [System.Serializable]
-public class disparadorCazador : UnityEngine.MonoBehaviour
+public class disparadorCazador : MonoBehaviour
 {
-	public UnityEngine.GameObject bala;
+	public GameObject bala;
 	[System.NonSerialized]
 	public static bool disparar;
 	public float contador;
 	public bool unaVez;
-	public UnityEngine.GameObject fuego;
-	public UnityEngine.GameObject misil;
-	public UnityEngine.GameObject granada;
+	public GameObject fuego;
+	public GameObject misil;
+	public GameObject granada;
 	public bool soyDisparadorGranadas;
 	[System.NonSerialized]
 	public static bool dispararPistola;
@@ -44,9 +46,9 @@ public class disparadorCazador : UnityEngine.MonoBehaviour
 			{
 				// Cleared before spawning, so one request gives exactly one grenade.
 				dispararGranada = false;
-				UnityEngine.GameObject rotar;
-				rotar = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(granada, transform.position, transform.rotation);
-				rotar.name = (string)"tomaputo";
+				GameObject rotar;
+				rotar = (GameObject)Instantiate(granada, transform.position, transform.rotation);
+				rotar.name = "tomaputo";
 			}
 		}
 		else
@@ -55,18 +57,18 @@ public class disparadorCazador : UnityEngine.MonoBehaviour
 			{
 				dispararBazoka = false;
 				sonidoCamara.huboDisparoMisil = true;
-				UnityEngine.GameObject rotar0;
-				rotar0 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(misil, transform.position, transform.rotation);
-				rotar0.name = (string)"misil";
+				GameObject rotar0;
+				rotar0 = (GameObject)Instantiate(misil, transform.position, transform.rotation);
+				rotar0.name = "misil";
 			}
 			if (dispararPistola)
 			{
 				dispararPistola = false;
 				sonidoCamara.huboDisparoPistola = true;
 				efectoResplandorArma.hacerResplandor = true;
-				UnityEngine.GameObject rotar0304;
-				rotar0304 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(bala, transform.position, transform.rotation);
-				rotar0304.name = (string)"bala";
+				GameObject rotar0304;
+				rotar0304 = (GameObject)Instantiate(bala, transform.position, transform.rotation);
+				rotar0304.name = "bala";
 			}
 			if (dispararAmetralladora)
 			{
@@ -74,18 +76,18 @@ public class disparadorCazador : UnityEngine.MonoBehaviour
 				// trigger is still held and the flag is raised again. At about 60 frames a second,
 				// a shot needs roughly 13 held frames, just over 0.2 seconds.
 				dispararAmetralladora = false;
-				contadorAmet = contadorAmet + UnityEngine.Time.deltaTime;
-				if (!(contadorAmet <= 0.2f))
+				contadorAmet = contadorAmet + Time.deltaTime;
+				if (contadorAmet > 0.2f)
 				{
 					// Each machine-gun shot takes one round from the saved count under
 					// balasAmetralladora.
-					UnityEngine.PlayerPrefs.SetInt((string)"balasAmetralladora", UnityEngine.PlayerPrefs.GetInt("balasAmetralladora") - 1);
+					PlayerPrefs.SetInt("balasAmetralladora", PlayerPrefs.GetInt("balasAmetralladora") - 1);
 					sonidoCamara.huboDispAmetralladora = true;
-					contadorAmet = (int)0;
+					contadorAmet = 0;
 					efectoResplandorArma.hacerResplandor = true;
-					UnityEngine.GameObject rotar7;
-					rotar7 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(bala, transform.position, transform.rotation);
-					rotar7.name = (string)"bala";
+					GameObject rotar7;
+					rotar7 = (GameObject)Instantiate(bala, transform.position, transform.rotation);
+					rotar7.name = "bala";
 				}
 			}
 			if (dispararAmetralladoraREGALO)
@@ -93,16 +95,16 @@ public class disparadorCazador : UnityEngine.MonoBehaviour
 				dispararAmetralladoraREGALO = false;
 				// Shares contadorAmet with the other machine gun, so time held on either one
 				// counts toward the next shot of both.
-				contadorAmet = contadorAmet + UnityEngine.Time.deltaTime;
-				if (!(contadorAmet <= 0.2f))
+				contadorAmet = contadorAmet + Time.deltaTime;
+				if (contadorAmet > 0.2f)
 				{
-					UnityEngine.PlayerPrefs.SetInt((string)"balasAmetralladoraREGALO", UnityEngine.PlayerPrefs.GetInt("balasAmetralladoraREGALO") - 1);
+					PlayerPrefs.SetInt("balasAmetralladoraREGALO", PlayerPrefs.GetInt("balasAmetralladoraREGALO") - 1);
 					sonidoCamara.huboDispAmetralladora = true;
-					contadorAmet = (int)0;
+					contadorAmet = 0;
 					efectoResplandorArma.hacerResplandor = true;
-					UnityEngine.GameObject rotar02;
-					rotar02 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(bala, transform.position, transform.rotation);
-					rotar02.name = (string)"bala";
+					GameObject rotar02;
+					rotar02 = (GameObject)Instantiate(bala, transform.position, transform.rotation);
+					rotar02.name = "bala";
 				}
 			}
 			if (disparar)
@@ -116,20 +118,20 @@ public class disparadorCazador : UnityEngine.MonoBehaviour
 					sonidoCamara.huboDisparo = true;
 					vidasYpuntos.balas = vidasYpuntos.balas - 1;
 				}
-				contador = contador + UnityEngine.Time.deltaTime;
-				if (!(contador <= 1.2f))
+				contador = contador + Time.deltaTime;
+				if (contador > 1.2f)
 				{
-					contador = (int)0;
+					contador = 0;
 					disparar = false;
 					// Re-arming unaVez lets the next request charge a round and play the sound
 					// again.
 					unaVez = true;
-					UnityEngine.GameObject rotar05;
-					rotar05 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(fuego, transform.position, transform.rotation);
-					rotar05.name = (string)"fff";
-					UnityEngine.GameObject rotar;
-					rotar = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(bala, transform.position, transform.rotation);
-					rotar.name = (string)"bala";
+					GameObject rotar05;
+					rotar05 = (GameObject)Instantiate(fuego, transform.position, transform.rotation);
+					rotar05.name = "fff";
+					GameObject rotar;
+					rotar = (GameObject)Instantiate(bala, transform.position, transform.rotation);
+					rotar.name = "bala";
 				}
 			}
 		}

@@ -1,10 +1,12 @@
+using UnityEngine;
+
 /// <summary>
 /// Resizes and moves this trigger every frame from the saved zonaElegida choice, with one table for
 /// the near volume (soyJugadorCerca) and one for the far volume (soyJugadorLejos). Only the local z
 /// depth and z offset change between zones; width 42 and height 14 stay fixed.
 /// </summary>
 [System.Serializable]
-public class escaladorDeColisionadores : UnityEngine.MonoBehaviour
+public class escaladorDeColisionadores : MonoBehaviour
 {
 	public bool soyJugadorCerca;
 	public bool soyJugadorLejos;
@@ -19,40 +21,40 @@ public class escaladorDeColisionadores : UnityEngine.MonoBehaviour
 		// branch and leaves the transform as it was.
 		if (soyJugadorCerca)
 		{
-			if (UnityEngine.PlayerPrefs.GetInt("zonaElegida") == (int)1)
+			if (PlayerPrefs.GetInt("zonaElegida") == 1)
 			{
-				transform.localScale = new UnityEngine.Vector3((float)42, (float)14, (float)18);
-				transform.localPosition = new UnityEngine.Vector3((float)0, (float)0, (float)30);
+				transform.localScale = new Vector3(42, 14, 18);
+				transform.localPosition = new Vector3(0, 0, 30);
 			}
-			if (UnityEngine.PlayerPrefs.GetInt("zonaElegida") == 2)
+			if (PlayerPrefs.GetInt("zonaElegida") == 2)
 			{
-				transform.localScale = new UnityEngine.Vector3((float)42, (float)14, (float)18);
-				transform.localPosition = new UnityEngine.Vector3((float)0, (float)0, (float)45);
+				transform.localScale = new Vector3(42, 14, 18);
+				transform.localPosition = new Vector3(0, 0, 45);
 			}
-			if (UnityEngine.PlayerPrefs.GetInt("zonaElegida") == 3)
+			if (PlayerPrefs.GetInt("zonaElegida") == 3)
 			{
-				transform.localScale = new UnityEngine.Vector3((float)42, (float)14, (float)80);
-				transform.localPosition = new UnityEngine.Vector3((float)0, (float)0, (float)40);
+				transform.localScale = new Vector3(42, 14, 80);
+				transform.localPosition = new Vector3(0, 0, 40);
 			}
 		}
 		if (soyJugadorLejos)
 		{
-			if (UnityEngine.PlayerPrefs.GetInt("zonaElegida") == (int)1)
+			if (PlayerPrefs.GetInt("zonaElegida") == 1)
 			{
-				transform.localScale = new UnityEngine.Vector3((float)42, (float)14, (float)56);
-				transform.localPosition = new UnityEngine.Vector3((float)0, (float)0, (float)31);
+				transform.localScale = new Vector3(42, 14, 56);
+				transform.localPosition = new Vector3(0, 0, 31);
 			}
-			if (UnityEngine.PlayerPrefs.GetInt("zonaElegida") == 2)
+			if (PlayerPrefs.GetInt("zonaElegida") == 2)
 			{
-				transform.localScale = new UnityEngine.Vector3((float)42, (float)14, (float)56);
-				transform.localPosition = new UnityEngine.Vector3((float)0, (float)0, (float)45);
+				transform.localScale = new Vector3(42, 14, 56);
+				transform.localPosition = new Vector3(0, 0, 45);
 			}
 			// For the same zone the far volume is always deeper than the near one; for example,
 			// zone 3 uses depth 100 at offset 65 against the near volume's 80 at 40.
-			if (UnityEngine.PlayerPrefs.GetInt("zonaElegida") == 3)
+			if (PlayerPrefs.GetInt("zonaElegida") == 3)
 			{
-				transform.localScale = new UnityEngine.Vector3((float)42, (float)14, (float)100);
-				transform.localPosition = new UnityEngine.Vector3((float)0, (float)0, (float)65);
+				transform.localScale = new Vector3(42, 14, 100);
+				transform.localPosition = new Vector3(0, 0, 65);
 			}
 		}
 	}

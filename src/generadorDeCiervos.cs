@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// Spawns one deer each time the static generarCiervo flag is raised, going through four spawn
 /// points and their own deer prefabs in turn. It first moves itself to the chosen point, then
@@ -5,23 +7,23 @@
 /// the flag, so each request gives one deer.
 /// </summary>
 [System.Serializable]
-public class generadorDeCiervos : UnityEngine.MonoBehaviour
+public class generadorDeCiervos : MonoBehaviour
 {
 	[System.NonSerialized]
 	public static bool generarCiervo;
-	public UnityEngine.Transform zonaApariciones1;
-	public UnityEngine.Transform zonaApariciones2;
-	public UnityEngine.Transform zonaApariciones3;
-	public UnityEngine.Transform zonaApariciones4;
-	public UnityEngine.GameObject ciervoZ1;
-	public UnityEngine.GameObject ciervoZ2;
-	public UnityEngine.GameObject ciervoZ3;
-	public UnityEngine.GameObject ciervoZ4;
+	public Transform zonaApariciones1;
+	public Transform zonaApariciones2;
+	public Transform zonaApariciones3;
+	public Transform zonaApariciones4;
+	public GameObject ciervoZ1;
+	public GameObject ciervoZ2;
+	public GameObject ciervoZ3;
+	public GameObject ciervoZ4;
 	public int enPosicion;
 
 	public virtual void Start()
 	{
-		enPosicion = (int)0;
+		enPosicion = 0;
 	}
 
 	public virtual void Update()
@@ -32,7 +34,7 @@ public class generadorDeCiervos : UnityEngine.MonoBehaviour
 			// requests give 1, 2, 3, 4, then 4 wraps to 0 and becomes 1 again.
 			if (enPosicion == 4)
 			{
-				enPosicion = (int)0;
+				enPosicion = 0;
 			}
 			enPosicion = enPosicion + 1;
 			if (enPosicion == 1)
@@ -55,27 +57,27 @@ public class generadorDeCiervos : UnityEngine.MonoBehaviour
 			generarCiervo = false;
 			if (enPosicion == 1)
 			{
-				UnityEngine.GameObject rotar;
-				rotar = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ciervoZ1, transform.position, transform.rotation);
-				rotar.name = (string)"ciervo";
+				GameObject rotar;
+				rotar = (GameObject)Instantiate(ciervoZ1, transform.position, transform.rotation);
+				rotar.name = "ciervo";
 			}
 			if (enPosicion == 2)
 			{
-				UnityEngine.GameObject rotar0;
-				rotar0 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ciervoZ2, transform.position, transform.rotation);
-				rotar0.name = (string)"ciervo1";
+				GameObject rotar0;
+				rotar0 = (GameObject)Instantiate(ciervoZ2, transform.position, transform.rotation);
+				rotar0.name = "ciervo1";
 			}
 			if (enPosicion == 3)
 			{
-				UnityEngine.GameObject rotar02;
-				rotar02 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ciervoZ3, transform.position, transform.rotation);
-				rotar02.name = (string)"ciervo2";
+				GameObject rotar02;
+				rotar02 = (GameObject)Instantiate(ciervoZ3, transform.position, transform.rotation);
+				rotar02.name = "ciervo2";
 			}
 			if (enPosicion == 4)
 			{
-				UnityEngine.GameObject rotar03;
-				rotar03 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ciervoZ4, transform.position, transform.rotation);
-				rotar03.name = (string)"ciervo3";
+				GameObject rotar03;
+				rotar03 = (GameObject)Instantiate(ciervoZ4, transform.position, transform.rotation);
+				rotar03.name = "ciervo3";
 			}
 		}
 	}

@@ -1,8 +1,10 @@
+using UnityEngine;
+
 /// <summary>
 /// Spins this object about its vertical axis at 6 degrees a second, one full turn per minute.
 /// </summary>
 [System.Serializable]
-public class girarOBJETO : UnityEngine.MonoBehaviour
+public class girarOBJETO : MonoBehaviour
 {
 	public float velocidadGiro;
 
@@ -12,7 +14,7 @@ public class girarOBJETO : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		transform.Rotate((float)0, 6 * UnityEngine.Time.deltaTime, (float)0);
+		transform.Rotate(0, 6 * Time.deltaTime, 0);
 	}
 
 	public virtual void Main()

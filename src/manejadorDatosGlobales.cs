@@ -1,10 +1,12 @@
+using UnityEngine;
+
 /// <summary>
 /// Feeds the three bar values in barraTripleValores. Start shows its panel and loads the saved
 /// habilidad, experiencia and dinero into this component's fields, and Update then copies those
 /// fields to the bars every frame.
 /// </summary>
 [System.Serializable]
-public class manejadorDatosGlobales : UnityEngine.MonoBehaviour
+public class manejadorDatosGlobales : MonoBehaviour
 {
 	public int habilidad;
 	public int experiencia;
@@ -14,10 +16,10 @@ public class manejadorDatosGlobales : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		barraTripleValores.mostrarBarra = true;
-		dinero = UnityEngine.PlayerPrefs.GetInt("dinero");
-		barraTripleValores.valorBarra1Pubico = habilidad = UnityEngine.PlayerPrefs.GetInt("habilidad");
-		barraTripleValores.valorBarra2Pubico = experiencia = UnityEngine.PlayerPrefs.GetInt("experiencia");
-		barraTripleValores.valorBarra3Pubico = UnityEngine.PlayerPrefs.GetInt("dinero");
+		dinero = PlayerPrefs.GetInt("dinero");
+		barraTripleValores.valorBarra1Pubico = habilidad = PlayerPrefs.GetInt("habilidad");
+		barraTripleValores.valorBarra2Pubico = experiencia = PlayerPrefs.GetInt("experiencia");
+		barraTripleValores.valorBarra3Pubico = PlayerPrefs.GetInt("dinero");
 	}
 
 	public virtual void Update()

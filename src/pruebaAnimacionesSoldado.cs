@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// Runs a soldier through a timed cycle of animation phases. animacionGuardia gives a
 /// back-and-forth patrol; otherwise animacion1 strafes, animacion2 advances slowly and animacion3
@@ -7,12 +9,12 @@
 /// death and the rewards in vidasYpuntos.
 /// </summary>
 [System.Serializable]
-public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
+public class pruebaAnimacionesSoldado : MonoBehaviour
 {
 	public string animacion;
 	public int estadoAnimacion;
 	public bool sumar;
-	public UnityEngine.Transform jugador;
+	public Transform jugador;
 	public bool meDieron;
 	public bool unaVez;
 	public bool unaVezR;
@@ -31,9 +33,9 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 	public bool animacion3;
 	public bool anim3RolAdelanta;
 	public bool animacionGuardia;
-	public UnityEngine.GameObject sangre;
+	public GameObject sangre;
 	public float tiempoEntreDisparos;
-	public UnityEngine.GameObject balaEnemigo;
+	public GameObject balaEnemigo;
 	public bool habilitoDisparo;
 	public bool unicaVez;
 
@@ -86,21 +88,21 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 	{
 		bool u;
 		u = true;
-		UnityEngine.GameObject rotar;
+		GameObject rotar;
 		int girar;
-		UnityEngine.Vector3 girar02;
+		Vector3 girar02;
 		float x;
-		UnityEngine.Vector3 rotar03;
+		Vector3 rotar03;
 		// Sets local height to 0 every frame, keeping the soldier level with its parent while
 		// Translate and LookAt move it.
-		girar = (int)0;
+		girar = 0;
 		girar02 = transform.localPosition;
 		x = girar02.y = girar;
 		transform.localPosition = rotar03 = girar02;
 		// The player's transform is read again each frame from the static on BOTONERACAMARA, so
 		// aiming follows the player.
 		jugador = BOTONERACAMARA.posicionJugador;
-		tiempo = tiempo + UnityEngine.Time.deltaTime;
+		tiempo = tiempo + Time.deltaTime;
 		// All movement, clip choice and shot-timer growth stop once the soldier is hit.
 		if (!meDieron)
 		{
@@ -114,31 +116,31 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 					// Faces the player, then for the first 1.3 s sidesteps to its local left at 1
 					// unit a second.
 					transform.LookAt(jugador);
-					if (!(tiempo >= tiempo1))
+					if (tiempo < tiempo1)
 					{
-						estadoAnimacion = (int)1;
-						transform.Translate(-1 * UnityEngine.Time.deltaTime, (float)0, (float)0);
+						estadoAnimacion = 1;
+						transform.Translate(-1 * Time.deltaTime, 0, 0);
 					}
-					if (!(tiempo < tiempo1) && !(tiempo >= tiempo2))
+					if (tiempo >= tiempo1 && tiempo < tiempo2)
 					{
 						estadoAnimacion = 2;
 					}
-					if (!(tiempo < tiempo2) && !(tiempo >= tiempo3))
+					if (tiempo >= tiempo2 && tiempo < tiempo3)
 					{
 						estadoAnimacion = 3;
 					}
-					if (!(tiempo < tiempo3) && !(tiempo >= tiempo4))
+					if (tiempo >= tiempo3 && tiempo < tiempo4)
 					{
 						estadoAnimacion = 4;
 					}
-					if (!(tiempo < tiempo4) && !(tiempo >= tiempo5))
+					if (tiempo >= tiempo4 && tiempo < tiempo5)
 					{
 						estadoAnimacion = 5;
 					}
 					// Past 10 s the clock goes back to tiempo1, not 0, so the loop repeats from
 					// 1.3 to 10 without the opening move. For example, tiempo 8 falls between 7
 					// and 9 and plays the belly shooting clip.
-					if (!(tiempo <= tiempo5))
+					if (tiempo > tiempo5)
 					{
 						tiempo = tiempo1;
 					}
@@ -150,7 +152,7 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 					{
 						animation.Play("MG_OneHand_shooting_staying");
 						// The shot timer only grows during shooting phases.
-						tiempoEntreDisparos = tiempoEntreDisparos + UnityEngine.Time.deltaTime;
+						tiempoEntreDisparos = tiempoEntreDisparos + Time.deltaTime;
 					}
 					if (estadoAnimacion == 3)
 					{
@@ -159,7 +161,7 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 					if (estadoAnimacion == 4)
 					{
 						animation.Play("MG_TwoHand_shooting_belly");
-						tiempoEntreDisparos = tiempoEntreDisparos + UnityEngine.Time.deltaTime;
+						tiempoEntreDisparos = tiempoEntreDisparos + Time.deltaTime;
 					}
 					if (estadoAnimacion == 5)
 					{
@@ -167,7 +169,7 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 					}
 					if (estadoAnimacion == 6)
 					{
-						estadoAnimacion = (int)2;
+						estadoAnimacion = 2;
 					}
 				}
 			}
@@ -175,43 +177,43 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 			{
 				if (animacionGuardia)
 				{
-					if (!(tiempo >= tiempo1x))
+					if (tiempo < tiempo1x)
 					{
-						estadoAnimacion = (int)1;
+						estadoAnimacion = 1;
 						// unaVezR records which way the soldier faces. The return leg turns it 180
 						// degrees once and sets unaVezR false, and the next outward leg turns back
 						// once and sets it true. It starts true, so the first leg walks straight
 						// on.
 						if (!unaVezR)
 						{
-							transform.Rotate((float)0, (float)180, (float)0);
+							transform.Rotate(0, 180, 0);
 							unaVezR = true;
 						}
-						transform.Translate((float)0, (float)0, 1.5f * UnityEngine.Time.deltaTime);
+						transform.Translate(0, 0, 1.5f * Time.deltaTime);
 					}
-					if (!(tiempo < tiempo1x) && !(tiempo >= tiempo2x))
+					if (tiempo >= tiempo1x && tiempo < tiempo2x)
 					{
 						estadoAnimacion = 2;
 					}
-					if (!(tiempo < tiempo2x) && !(tiempo >= tiempo3x))
+					if (tiempo >= tiempo2x && tiempo < tiempo3x)
 					{
 						estadoAnimacion = 3;
 						if (unaVezR == u)
 						{
-							transform.Rotate((float)0, (float)180, (float)0);
+							transform.Rotate(0, 180, 0);
 							unaVezR = false;
 						}
-						transform.Translate((float)0, (float)0, 1.5f * UnityEngine.Time.deltaTime);
+						transform.Translate(0, 0, 1.5f * Time.deltaTime);
 					}
-					if (!(tiempo < tiempo3x) && !(tiempo >= tiempo4x))
+					if (tiempo >= tiempo3x && tiempo < tiempo4x)
 					{
 						estadoAnimacion = 4;
 					}
 					// After 24 s the patrol restarts from 0, outward leg first.
-					if (!(tiempo <= tiempo4x))
+					if (tiempo > tiempo4x)
 					{
 						tiempo = 0;
-						estadoAnimacion = (int)1;
+						estadoAnimacion = 1;
 					}
 					if (estadoAnimacion == 1)
 					{
@@ -231,37 +233,37 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 					}
 					if (estadoAnimacion == 5)
 					{
-						estadoAnimacion = (int)1;
+						estadoAnimacion = 1;
 					}
 				}
 				else
 				{
-					if (!(tiempo >= tiempo1))
+					if (tiempo < tiempo1)
 					{
-						estadoAnimacion = (int)1;
+						estadoAnimacion = 1;
 						// Advances 2 units a second for 1.3 s, about 2.6 units, and only faces the
 						// player once shooting starts.
-						transform.Translate((float)0, (float)0, 2 * UnityEngine.Time.deltaTime);
+						transform.Translate(0, 0, 2 * Time.deltaTime);
 					}
-					if (!(tiempo < tiempo1) && !(tiempo >= tiempo2))
+					if (tiempo >= tiempo1 && tiempo < tiempo2)
 					{
 						estadoAnimacion = 2;
 						transform.LookAt(jugador);
-						tiempoEntreDisparos = tiempoEntreDisparos + UnityEngine.Time.deltaTime;
+						tiempoEntreDisparos = tiempoEntreDisparos + Time.deltaTime;
 					}
-					if (!(tiempo < tiempo2) && !(tiempo >= tiempo3))
+					if (tiempo >= tiempo2 && tiempo < tiempo3)
 					{
 						estadoAnimacion = 3;
 					}
-					if (!(tiempo < tiempo3) && !(tiempo >= tiempo4))
+					if (tiempo >= tiempo3 && tiempo < tiempo4)
 					{
 						estadoAnimacion = 4;
 					}
-					if (!(tiempo < tiempo4) && !(tiempo >= tiempo5))
+					if (tiempo >= tiempo4 && tiempo < tiempo5)
 					{
 						estadoAnimacion = 5;
 					}
-					if (!(tiempo <= tiempo5))
+					if (tiempo > tiempo5)
 					{
 						tiempo = tiempo1;
 					}
@@ -287,7 +289,7 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 					}
 					if (estadoAnimacion == 6)
 					{
-						estadoAnimacion = (int)2;
+						estadoAnimacion = 2;
 					}
 				}
 			}
@@ -298,32 +300,32 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 				}
 				else
 				{
-					if (!(tiempo >= tiempo1))
+					if (tiempo < tiempo1)
 					{
-						estadoAnimacion = (int)1;
+						estadoAnimacion = 1;
 						// Charges at 10 units a second for 1.3 s, about 13 units, before turning
 						// to the player.
-						transform.Translate((float)0, (float)0, 10 * UnityEngine.Time.deltaTime);
+						transform.Translate(0, 0, 10 * Time.deltaTime);
 					}
-					if (!(tiempo < tiempo1) && !(tiempo >= tiempo2))
+					if (tiempo >= tiempo1 && tiempo < tiempo2)
 					{
 						estadoAnimacion = 2;
 						transform.LookAt(jugador);
-						tiempoEntreDisparos = tiempoEntreDisparos + UnityEngine.Time.deltaTime;
+						tiempoEntreDisparos = tiempoEntreDisparos + Time.deltaTime;
 					}
-					if (!(tiempo < tiempo2) && !(tiempo >= tiempo3))
+					if (tiempo >= tiempo2 && tiempo < tiempo3)
 					{
 						estadoAnimacion = 3;
 					}
-					if (!(tiempo < tiempo3) && !(tiempo >= tiempo4))
+					if (tiempo >= tiempo3 && tiempo < tiempo4)
 					{
 						estadoAnimacion = 4;
 					}
-					if (!(tiempo < tiempo4) && !(tiempo >= tiempo5))
+					if (tiempo >= tiempo4 && tiempo < tiempo5)
 					{
 						estadoAnimacion = 5;
 					}
-					if (!(tiempo <= tiempo5))
+					if (tiempo > tiempo5)
 					{
 						tiempo = tiempo1;
 					}
@@ -356,7 +358,7 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 					}
 					if (estadoAnimacion == 6)
 					{
-						estadoAnimacion = (int)2;
+						estadoAnimacion = 2;
 					}
 				}
 			}
@@ -374,31 +376,31 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 		}
 		// Each time the timer passes 1 it goes back to 0. A bullet named pamm is spawned, with the
 		// enemy shot sound, only if habilitoDisparo is set.
-		if (!(tiempoEntreDisparos <= 1))
+		if (tiempoEntreDisparos > 1)
 		{
-			tiempoEntreDisparos = (int)0;
+			tiempoEntreDisparos = 0;
 			if (habilitoDisparo)
 			{
 				sonidoCamara.huboDisparoEnem = true;
-				rotar = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(balaEnemigo, transform.position, transform.rotation);
-				rotar.name = (string)"pamm";
+				rotar = (GameObject)Instantiate(balaEnemigo, transform.position, transform.rotation);
+				rotar.name = "pamm";
 			}
 		}
 	}
 
-	public virtual void OnTriggerEnter(UnityEngine.Collider collisionInfo)
+	public virtual void OnTriggerEnter(Collider collisionInfo)
 	{
 		if (collisionInfo.gameObject.tag == "balaJugador" && !meDieron)
 		{
 			// Destruction waits 5 s, which leaves time for the death clip set off by meDieron. A
 			// player bullet is worth 75 points and 50 money.
-			UnityEngine.Object.Destroy(this.gameObject, (int)5);
+			Destroy(gameObject, 5);
 			meDieron = true;
-			UnityEngine.GameObject girar;
+			GameObject girar;
 			// Blood is offset in world space from the soldier's pivot: 3.5 up and 1 toward
 			// negative z.
-			girar = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(sangre, transform.position + new UnityEngine.Vector3((float)0, 3.5f, (float)(-1)), transform.rotation);
-			girar.name = (string)"sangre";
+			girar = (GameObject)Instantiate(sangre, transform.position + new Vector3(0, 3.5f, -1), transform.rotation);
+			girar.name = "sangre";
 			vidasYpuntos.puntos = vidasYpuntos.puntos + 75;
 			vidasYpuntos.dinero = vidasYpuntos.dinero + 50;
 		}
@@ -412,7 +414,7 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				tiempo = (int)0;
+				tiempo = 0;
 			}
 			unicaVez = false;
 			animacionGuardia = false;
@@ -429,9 +431,9 @@ public class pruebaAnimacionesSoldado : UnityEngine.MonoBehaviour
 		// schedule destruction.
 		if (collisionInfo.gameObject.tag == "radioMuerte" && !meDieron)
 		{
-			UnityEngine.GameObject girar0;
-			girar0 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(sangre, transform.position + new UnityEngine.Vector3((float)0, 3.5f, (float)(-1)), transform.rotation);
-			girar0.name = (string)"sangre";
+			GameObject girar0;
+			girar0 = (GameObject)Instantiate(sangre, transform.position + new Vector3(0, 3.5f, -1), transform.rotation);
+			girar0.name = "sangre";
 			meDieron = true;
 			vidasYpuntos.puntos = vidasYpuntos.puntos + 40;
 			vidasYpuntos.dinero = vidasYpuntos.dinero + 50;

@@ -1,9 +1,11 @@
+using UnityEngine;
+
 /// <summary>
 /// Moves a projectile forward along its local z at velocidad units a second. It is removed after
 /// tiempoHastaDesaparecer seconds, or at once when it enters a trigger tagged obstaculoEnemigo.
 /// </summary>
 [System.Serializable]
-public class scriptMoverObjeto : UnityEngine.MonoBehaviour
+public class scriptMoverObjeto : MonoBehaviour
 {
 	public float velocidad;
 	public float tiempoHastaDesaparecer;
@@ -14,15 +16,15 @@ public class scriptMoverObjeto : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		UnityEngine.Object.Destroy(gameObject, tiempoHastaDesaparecer);
-		transform.Translate((float)0, (float)0, velocidad * UnityEngine.Time.deltaTime);
+		Destroy(gameObject, tiempoHastaDesaparecer);
+		transform.Translate(0, 0, velocidad * Time.deltaTime);
 	}
 
-	public virtual void OnTriggerEnter(UnityEngine.Collider collisionInfo)
+	public virtual void OnTriggerEnter(Collider collisionInfo)
 	{
 		if (collisionInfo.gameObject.tag == "obstaculoEnemigo")
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 	}
 

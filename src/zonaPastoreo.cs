@@ -1,12 +1,14 @@
+using UnityEngine;
+
 /// <summary>
 /// Stores this object's transform in the static posicion at Start, so other scripts can read it
 /// without a reference.
 /// </summary>
 [System.Serializable]
-public class zonaPastoreo : UnityEngine.MonoBehaviour
+public class zonaPastoreo : MonoBehaviour
 {
 	[System.NonSerialized]
-	public static UnityEngine.Transform posicion;
+	public static Transform posicion;
 
 	public virtual void Start()
 	{

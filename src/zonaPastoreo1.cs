@@ -1,11 +1,13 @@
+using UnityEngine;
+
 /// <summary>
 /// Stores this object's transform in the static posicion2 at Start; it stays null until then.
 /// </summary>
 [System.Serializable]
-public class zonaPastoreo1 : UnityEngine.MonoBehaviour
+public class zonaPastoreo1 : MonoBehaviour
 {
 	[System.NonSerialized]
-	public static UnityEngine.Transform posicion2;
+	public static Transform posicion2;
 
 	public virtual void Start()
 	{

@@ -1,12 +1,14 @@
+using UnityEngine;
+
 /// <summary>
 /// Stores this object's transform in the static posicion3 at Start, so other scripts can read it
 /// without a reference.
 /// </summary>
 [System.Serializable]
-public class zonaPastoreo2 : UnityEngine.MonoBehaviour
+public class zonaPastoreo2 : MonoBehaviour
 {
 	[System.NonSerialized]
-	public static UnityEngine.Transform posicion3;
+	public static Transform posicion3;
 
 	public virtual void Start()
 	{

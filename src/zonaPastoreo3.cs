@@ -1,11 +1,13 @@
+using UnityEngine;
+
 /// <summary>
 /// Stores this object's transform in the static posicion4 at Start; it stays null until then.
 /// </summary>
 [System.Serializable]
-public class zonaPastoreo3 : UnityEngine.MonoBehaviour
+public class zonaPastoreo3 : MonoBehaviour
 {
 	[System.NonSerialized]
-	public static UnityEngine.Transform posicion4;
+	public static Transform posicion4;
 
 	public virtual void Start()
 	{
