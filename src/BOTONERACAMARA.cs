@@ -279,7 +279,6 @@ public class BOTONERACAMARA : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool activado = true;
         NUMarmaLOCAL = armaNumero;
         if (armaNumero == 2 && PlayerPrefs.GetInt("balasAmetralladoraREGALO") <= 0 && PlayerPrefs.GetString("arma2Comprada") != "SI") armaNumero += 1;
         if (armaNumero == 3 && PlayerPrefs.GetInt("balasRifleREGALO") <= 0 && PlayerPrefs.GetString("arma3Comprada") != "SI")
@@ -293,8 +292,8 @@ public class BOTONERACAMARA : MonoBehaviour
         if (armaNumero == 4 && PlayerPrefs.GetInt("balasBazokaREGALO") <= 0 && PlayerPrefs.GetString("arma4Comprada") != "SI") armaNumero += 1;
         if (armaNumero == 5 && PlayerPrefs.GetInt("balasGranadaREGALO") <= 0 && PlayerPrefs.GetInt("balasGranada") < 1)armaNumero += 1;
         if (armaNumero > 5) armaNumero = 1;
-        if (zoomHabilitado == activado) armaNumero = 3;
-        if (sangrar == activado)
+        if (zoomHabilitado) armaNumero = 3;
+        if (sangrar)
         {
             contadorEfectoSan += Time.deltaTime;
        	    if (contadorEfectoSan > 0.2f)
@@ -311,7 +310,7 @@ public class BOTONERACAMARA : MonoBehaviour
         }
         if (escaladorMira > 0.3f) escaladorMira -= Time.deltaTime;
         posicionJugador = gameObject.transform;
-        if (temporizar == activado)
+        if (temporizar)
         {
             tiempo += Time.deltaTime;
             if (tiempo > 3)

@@ -74,7 +74,6 @@ public class MenuDeNiveles : MonoBehaviour {//y esta clase define los botones de
 	}
 	
 	public		void OnGUI () {
-		var pantallaOK = true;
 		 float scalex = Screen.width / 800.0f;
    float scaley = Screen.height / 480.0f;
    GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (scalex, scaley, 1.0f));
@@ -88,7 +87,7 @@ public class MenuDeNiveles : MonoBehaviour {//y esta clase define los botones de
 		
 		
 		if (PlayerPrefs.GetString("VengoDesdeNivel") == "NO"){
-		if (presentando == pantallaOK && explicaMision == false){
+		if (presentando && explicaMision == false){
 		if(correSold <500)correSold += 150*Time.deltaTime;
 		if(correFondo <300)correFondo += 50*Time.deltaTime;
 		
@@ -110,7 +109,7 @@ public class MenuDeNiveles : MonoBehaviour {//y esta clase define los botones de
 			sonidoCamara.huboDisparo=true;
 			presentando = false;}
 		}//fin ifpresentando
-		if (presentando == false && explicaMision == pantallaOK){
+		if (presentando == false && explicaMision){
 			GUI.Label (new Rect (10, 200, 780, 400), explicacionEpisodio);
 			GUI.DrawTexture (new Rect (0, -10,	soldado1.width*1.1f, soldado1.height), soldado1);
 			if (GUI.Button (new Rect (400 -escala,400 -escala, anchoBoton*2*escala, altoBoton*escala), "GO Now!")){ 

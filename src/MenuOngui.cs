@@ -49,7 +49,6 @@ public class MenuOngui : MonoBehaviour {
 	}
 	
 	 public		void OnGUI () {
-		var pantallaOK = true;
 		 float scalex = Screen.width / 800.0f;
    float scaley = Screen.height / 480.0f;
    GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (scalex, scaley, 1.0f));
@@ -59,7 +58,7 @@ public class MenuOngui : MonoBehaviour {
 		float moverY = (Screen.height*0) - (scaley*0.05f);
 		GUILayout.BeginArea(new Rect(moverX,moverY,areaWidth,areaHeight));
 		if (MENUepisodios == false){
-			if (regaladorhabilitado == pantallaOK){
+			if (regaladorhabilitado){
 			if (PlayerPrefs.GetString("MostroRecompensa") != "SI"){
 			GUI.DrawTexture (new Rect(50,150,650,160), fondoRegalador);
 			GUI.DrawTexture ( new Rect (0,0,800,480), fondoNegrito);
@@ -188,7 +187,6 @@ public class MenuOngui : MonoBehaviour {
 	
 	// Update is called once per frame
 	 public		void Update () {
-		var pantallaOK = true;
 		if (PlayerPrefs.GetString("MostroRecompensa") != "SI"){
 			if (contadorR < 1.5f)contadorR += Time.deltaTime;
 			if (contadorR >= 1.5f && contadorR < 8){
@@ -211,7 +209,7 @@ public class MenuOngui : MonoBehaviour {
 		}
 			
 		}//fin de contador1
-		if (presentar == pantallaOK){
+		if (presentar){
 			if (contador >= 10){
 			presentar = false;
 			boqueadorBotones = true;}

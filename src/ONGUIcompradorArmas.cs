@@ -170,13 +170,10 @@ public class ONGUIcompradorArmas : MonoBehaviour
     public void OnGUI()
     {
 	//Inicio de Código de OnGUIRes
-        bool siono = true;
-        float cocienteBoundsW = 0.0F;
-        float cocienteBoundsH = 0.0F;
         // Scale factors from the 800×480 design size to the real screen. On a 1600×960 screen both
         // are 2, so every rect below is given in design units and doubled when drawn.
-        cocienteBoundsW = Screen.width / 800f;
-        cocienteBoundsH = Screen.height / 480f;
+        float cocienteBoundsW = Screen.width / 800f;
+        float cocienteBoundsH = Screen.height / 480f;
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(cocienteBoundsW, cocienteBoundsH, 1));
         GUI.skin = menuSkin;
         // The area starts slightly above and to the left of the origin, by half the horizontal
@@ -204,7 +201,7 @@ public class ONGUIcompradorArmas : MonoBehaviour
             GUI.Label(new Rect(posicionHdinero, posicionVdinero, 700, 100), ("Money: " + PlayerPrefs.GetInt("dinero").ToString("F0")));
             GUI.color = Color.white;
         }
-        if (boton1Visible == siono)
+        if (boton1Visible)
         {
 
 
@@ -241,7 +238,7 @@ public class ONGUIcompradorArmas : MonoBehaviour
             GUI.Label((new Rect((CoordHorBloqueBotones + posRelatTexBotonH), (CoordVerBloqueBotones + posRelatTexBotonV), 400, 60)), textBoton1);
         }
 
-        if (boton2Visible == siono)
+        if (boton2Visible)
         {
             // Same purchase flow as slot 1, with this slot's price, the AcumulaBot2 counter and
             // the boton2Comprado flag; the x position shifts one grid step to the right.
@@ -267,7 +264,7 @@ public class ONGUIcompradorArmas : MonoBehaviour
             }
             GUI.Label((new Rect(((CoordHorBloqueBotones + separacionBotones) + posRelatTexBotonH), (CoordVerBloqueBotones + posRelatTexBotonV), 400, 60)), textBoton2);
         }
-        if (boton3Visible == siono)
+        if (boton3Visible)
         {
 
 
@@ -293,7 +290,7 @@ public class ONGUIcompradorArmas : MonoBehaviour
             GUI.Label((new Rect(((CoordHorBloqueBotones + separacionBotones * 2) + posRelatTexBotonH), (CoordVerBloqueBotones + posRelatTexBotonV), 400, 60)), textBoton3);
         }
 
-        if (boton4Visible == siono)
+        if (boton4Visible)
         {
 
             if (GUI.Button((new Rect((CoordHorBloqueBotones + separacionBotones * 3), (CoordVerBloqueBotones), (boton4.width * escaladorBotones), (boton4.height * escaladorBotones))), boton4, GUIStyle.none))
@@ -318,7 +315,7 @@ public class ONGUIcompradorArmas : MonoBehaviour
             GUI.Label((new Rect(((CoordHorBloqueBotones + separacionBotones * 3) + posRelatTexBotonH), (CoordVerBloqueBotones + posRelatTexBotonV), 400, 60)), textBoton4);
         }
 
-        if (boton5Visible == siono)
+        if (boton5Visible)
         {
 
 
@@ -347,7 +344,7 @@ public class ONGUIcompradorArmas : MonoBehaviour
             GUI.Label((new Rect((CoordHorBloqueBotones + posRelatTexBotonH), ((CoordVerBloqueBotones + separacionBotones) + posRelatTexBotonV), 400, 60)), textBoton5);
         }
 
-        if (boton6Visible == siono)
+        if (boton6Visible)
         {
 
 
@@ -373,7 +370,7 @@ public class ONGUIcompradorArmas : MonoBehaviour
             GUI.Label((new Rect(((CoordHorBloqueBotones + separacionBotones) + posRelatTexBotonH), ((CoordVerBloqueBotones + separacionBotones) + posRelatTexBotonV), 400, 60)), textBoton6);
         }
 
-        if (boton7Visible == siono)
+        if (boton7Visible)
         {
 
 
@@ -398,7 +395,7 @@ public class ONGUIcompradorArmas : MonoBehaviour
             }
             GUI.Label((new Rect(((CoordHorBloqueBotones + separacionBotones * 2) + posRelatTexBotonH), ((CoordVerBloqueBotones + separacionBotones) + posRelatTexBotonV), 400, 60)), textBoton7);
         }
-        if (boton8Visible == siono)
+        if (boton8Visible)
         {
             if (GUI.Button(new Rect((CoordHorBloqueBotones + separacionBotones * 3), (CoordVerBloqueBotones + separacionBotones), (boton8.width * escaladorBotones), (boton8.height * escaladorBotones)), boton8, GUIStyle.none))
             {

@@ -25,8 +25,8 @@ public GameObject radioMuerte;//para dar daño de explosion dentro de un radio, 
 		if (collisionInfo.gameObject.tag == "obstaculo")
 		{
 		Destroy(gameObject);
-			GameObject g = (GameObject) Instantiate (  explosion, transform.position, transform.rotation ) ;
-			GameObject g2 = (GameObject) Instantiate (  radioMuerte, transform.position, transform.rotation ) ;
+			Instantiate (  explosion, transform.position, transform.rotation ) ;
+			Instantiate (  radioMuerte, transform.position, transform.rotation ) ;
 
 			sonidoCamara.huboExplosion = true;
 		}

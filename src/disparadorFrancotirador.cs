@@ -24,7 +24,7 @@ public GameObject bala;
 		if (tiempo > 1)
 		{
 		tiempo = 0;
-		 GameObject g = (GameObject) Instantiate ( bala , transform.position , transform.rotation     );
+		 Instantiate ( bala , transform.position , transform.rotation     );
 		}
 	}
 	}

@@ -23,8 +23,7 @@ public bool soyAmetralladora;
 	{
 	if (paraSen>10)paraSen = 0;
 	
-	bool donde = true;
-	if (rotarArma == donde)
+	if (rotarArma)
 	{		
 		if(rotacion< rotacionMax)
 		{

@@ -15,8 +15,7 @@ public static bool cambiaron = false;//uso static poniendolo asi?
 	public virtual void Update ()
 	{
 	
-	bool donde = true;
-	if (cambiaron == donde)
+	if (cambiaron)
 	{		
 
 		

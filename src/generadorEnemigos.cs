@@ -20,7 +20,6 @@ public class generadorEnemigos : MonoBehaviour
     }
     public virtual void Update()
     {
-        bool activado = true;
         contador3 += Time.deltaTime;
         if (contador > tiempoHastaArranque)
         {
@@ -33,7 +32,7 @@ public class generadorEnemigos : MonoBehaviour
             if (contador2 > tiempoEntreEnvios)
             {
                 contador2 = 0;
-                if (habilitoEnvio == activado)
+                if (habilitoEnvio)
                 {
                     GameObject  Square  = (GameObject) Instantiate(enemigo,transform.position,transform.rotation);
                     Square.name = "Enemigo";

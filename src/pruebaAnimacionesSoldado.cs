@@ -86,19 +86,11 @@ public class pruebaAnimacionesSoldado : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool u;
-		u = true;
-		GameObject rotar;
-		int girar;
-		Vector3 girar02;
-		float x;
-		Vector3 rotar03;
 		// Sets local height to 0 every frame, keeping the soldier level with its parent while
 		// Translate and LookAt move it.
-		girar = 0;
-		girar02 = transform.localPosition;
-		x = girar02.y = girar;
-		transform.localPosition = rotar03 = girar02;
+		Vector3 posicionLocal = transform.localPosition;
+		posicionLocal.y = 0;
+		transform.localPosition = posicionLocal;
 		// The player's transform is read again each frame from the static on BOTONERACAMARA, so
 		// aiming follows the player.
 		jugador = BOTONERACAMARA.posicionJugador;
@@ -198,7 +190,7 @@ public class pruebaAnimacionesSoldado : MonoBehaviour
 					if (tiempo >= tiempo2x && tiempo < tiempo3x)
 					{
 						estadoAnimacion = 3;
-						if (unaVezR == u)
+						if (unaVezR)
 						{
 							transform.Rotate(0, 180, 0);
 							unaVezR = false;
@@ -382,7 +374,7 @@ public class pruebaAnimacionesSoldado : MonoBehaviour
 			if (habilitoDisparo)
 			{
 				sonidoCamara.huboDisparoEnem = true;
-				rotar = (GameObject)Instantiate(balaEnemigo, transform.position, transform.rotation);
+				GameObject rotar = (GameObject)Instantiate(balaEnemigo, transform.position, transform.rotation);
 				rotar.name = "pamm";
 			}
 		}

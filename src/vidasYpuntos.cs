@@ -206,7 +206,6 @@ public class vidasYpuntos : MonoBehaviour {
 
       public virtual void OnGUI () {
 
-          bool SI = true;
 
         // Maps an 800x480 design canvas to the real screen; on a 1600x960 screen both factors are
         // 2, so the pause button at (710,60) lands at pixel (1420,120).
@@ -320,24 +319,24 @@ public class vidasYpuntos : MonoBehaviour {
             
             GUI.color = Color.grey;
 	        // White marks a met goal; otherwise the button is still drawn, but grey.
-	        if(metasParaRecom1 == SI)
+	        if(metasParaRecom1)
 	            GUI.color = Color.white;
 	        else
 	            GUI.color = Color.grey;
             // The conditions run left to right: once recompensa1Cobrada is set the button is not
             // drawn at all, and the goal test comes after GUI.Button, so a click on an unmet goal
             // does nothing. With dinero 100 and recompensa 50, the saved dinero becomes 150.
-            if(!recompensa1Cobrada && GUI.Button(new Rect(posicionCartelH + 50, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAplata) &&  metasParaRecom1 == SI)
+            if(!recompensa1Cobrada && GUI.Button(new Rect(posicionCartelH + 50, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAplata) &&  metasParaRecom1)
             {
                 recompensa1Cobrada = true;
                 PlayerPrefs.SetInt("dinero",dinero + recompensa);
             }
             
-                if(metasParaRecom2 == SI)
+                if(metasParaRecom2)
 	            GUI.color = Color.white;
 	        else
 	            GUI.color = Color.grey;
-                if(!recompensa2Cobrada &&GUI.Button(new Rect(posicionCartelH + 200, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAgranada) &&  metasParaRecom2 == SI)
+                if(!recompensa2Cobrada &&GUI.Button(new Rect(posicionCartelH + 200, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAgranada) &&  metasParaRecom2)
             {
                     recompensa2Cobrada = true;
                     // Grenade and bazooka claims each add one to their saved gift counter.
@@ -345,11 +344,11 @@ public class vidasYpuntos : MonoBehaviour {
             }
 
 
-            if (metasParaRecom3 == SI)
+            if (metasParaRecom3)
                 GUI.color = Color.white;
             else
                 GUI.color = Color.grey;
-            if(!recompensa3Cobrada && GUI.Button(new Rect(posicionCartelH + 350, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAbazoka) && metasParaRecom3 == SI)
+            if(!recompensa3Cobrada && GUI.Button(new Rect(posicionCartelH + 350, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAbazoka) && metasParaRecom3)
             {
                 recompensa3Cobrada = true;
                 PlayerPrefs.SetInt("balasBazokaREGALO",PlayerPrefs.GetInt("balasBazokaREGALO") + 1);
@@ -399,11 +398,11 @@ public class vidasYpuntos : MonoBehaviour {
             GUI.Label(new Rect(posicionCartelH + 50, posicionCartelV + 70 + 20 + 20+20, 400, 100), "Claim your Reward:\n.................................................................. ");
 
             GUI.color = Color.grey;
-	        if(metasParaRecom1 == SI)
+	        if(metasParaRecom1)
 	            GUI.color = Color.white;
 	        else
 	            GUI.color = Color.grey;
-            if(!recompensa1Cobrada && GUI.Button(new Rect(posicionCartelH + 50, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAplata) &&  metasParaRecom1 == SI)
+            if(!recompensa1Cobrada && GUI.Button(new Rect(posicionCartelH + 50, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAplata) &&  metasParaRecom1)
             {
                 recompensa1Cobrada = true;
                 PlayerPrefs.SetInt("dinero",dinero + recompensa);
@@ -412,22 +411,22 @@ public class vidasYpuntos : MonoBehaviour {
            
                 // Grey is chosen either way, yet a click still adds a grenade when metasParaRecom2
                 // holds.
-                if(metasParaRecom2 == SI)
+                if(metasParaRecom2)
 	            GUI.color = Color.grey;
 	        else
 	            GUI.color = Color.grey;
-                if(!recompensa2Cobrada && GUI.Button(new Rect(posicionCartelH + 200, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAgranada) &&  metasParaRecom2 == SI)
+                if(!recompensa2Cobrada && GUI.Button(new Rect(posicionCartelH + 200, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAgranada) &&  metasParaRecom2)
             {
                     recompensa2Cobrada = true;
                     PlayerPrefs.SetInt("balasGranadaREGALO",PlayerPrefs.GetInt("balasGranadaREGALO") + 1);
             }
 
 
-            if (metasParaRecom3 == SI)
+            if (metasParaRecom3)
                 GUI.color = Color.grey;
             else
                 GUI.color = Color.grey;
-            if (!recompensa3Cobrada && GUI.Button(new Rect(posicionCartelH + 350, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAbazoka) && metasParaRecom3 == SI)
+            if (!recompensa3Cobrada && GUI.Button(new Rect(posicionCartelH + 350, posicionCartelV + 70 + 120, 128, 128), botonRECOMPENSAbazoka) && metasParaRecom3)
             {
             }
 
@@ -537,7 +536,6 @@ public class vidasYpuntos : MonoBehaviour {
     // Update is called once per frame
     public virtual void Update () {
 
-        bool SI = true;
 
         // tiempo counts down with scaled time, so it stops during pauses and can go below zero,
         // which turns goal 3 off.
@@ -587,10 +585,10 @@ public class vidasYpuntos : MonoBehaviour {
             }
         }
 
-        if(activarFin == SI)
+        if(activarFin)
 	        BOTONERACAMARA.NOmostrarBOTONES = true;
 
-        if(jugadorGanoNivel == SI)
+        if(jugadorGanoNivel)
         {
 
             // Requests the video only once, whichever of victory or defeat comes first.
