@@ -57,12 +57,12 @@ public class BOTONERACAMARA : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        float barWidth = Screen.width / 800f;
-        float barHeight = Screen.height / 480f;
-        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(barWidth, barHeight, 1));
+        float scaleX = Screen.width / 800f;
+        float scaleY = Screen.height / 480f;
+        GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(scaleX, scaleY, 1));
         GUI.skin = menuSkin;
-        float left = (Screen.width * 0) - (barWidth * 0.5f);
-        float top = (Screen.height * 0) - (barHeight * 0.05f);
+        float left = (Screen.width * 0) - (scaleX * 0.5f);
+        float top = (Screen.height * 0) - (scaleY * 0.05f);
         GUILayout.BeginArea(new Rect(left, top, areaWidth, areaHeight));
         if (NOmostrarBOTONES == false)
         {

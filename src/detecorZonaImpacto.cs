@@ -30,24 +30,21 @@ public class detecorZonaImpacto : MonoBehaviour
 			// spawns one blood copy per flag and raises every matching flag.
 			if (soyimpactoExelente)
 			{
-				GameObject girar;
-				girar = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
-				girar.name = "sangre";
+				GameObject nuevaSangre = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
+				nuevaSangre.name = "sangre";
 				lala = true;
 				vidasYpuntos.huboTiroExcelente = true;
 			}
 			if (soyimpactoMedio)
 			{
-				GameObject girar0303;
-				girar0303 = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
-				girar0303.name = "sangre";
+				GameObject nuevaSangre = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
+				nuevaSangre.name = "sangre";
 				vidasYpuntos.huboTiroMedio = true;
 			}
 			if (soyimpactoMalo)
 			{
-				GameObject girar0;
-				girar0 = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
-				girar0.name = "sangre";
+				GameObject nuevaSangre = (GameObject)Instantiate(sangre, transform.position, transform.rotation);
+				nuevaSangre.name = "sangre";
 				vidasYpuntos.huboTiroMalo = true;
 			}
 		}

@@ -46,9 +46,8 @@ public class disparadorCazador : MonoBehaviour
 			{
 				// Cleared before spawning, so one request gives exactly one grenade.
 				dispararGranada = false;
-				GameObject rotar;
-				rotar = (GameObject)Instantiate(granada, transform.position, transform.rotation);
-				rotar.name = "tomaputo";
+				GameObject nuevaGranada = (GameObject)Instantiate(granada, transform.position, transform.rotation);
+				nuevaGranada.name = "tomaputo";
 			}
 		}
 		else
@@ -57,18 +56,16 @@ public class disparadorCazador : MonoBehaviour
 			{
 				dispararBazoka = false;
 				sonidoCamara.huboDisparoMisil = true;
-				GameObject rotar0;
-				rotar0 = (GameObject)Instantiate(misil, transform.position, transform.rotation);
-				rotar0.name = "misil";
+				GameObject nuevoMisil = (GameObject)Instantiate(misil, transform.position, transform.rotation);
+				nuevoMisil.name = "misil";
 			}
 			if (dispararPistola)
 			{
 				dispararPistola = false;
 				sonidoCamara.huboDisparoPistola = true;
 				efectoResplandorArma.hacerResplandor = true;
-				GameObject rotar0304;
-				rotar0304 = (GameObject)Instantiate(bala, transform.position, transform.rotation);
-				rotar0304.name = "bala";
+				GameObject nuevaBala = (GameObject)Instantiate(bala, transform.position, transform.rotation);
+				nuevaBala.name = "bala";
 			}
 			if (dispararAmetralladora)
 			{
@@ -85,9 +82,8 @@ public class disparadorCazador : MonoBehaviour
 					sonidoCamara.huboDispAmetralladora = true;
 					contadorAmet = 0;
 					efectoResplandorArma.hacerResplandor = true;
-					GameObject rotar7;
-					rotar7 = (GameObject)Instantiate(bala, transform.position, transform.rotation);
-					rotar7.name = "bala";
+					GameObject nuevaBala = (GameObject)Instantiate(bala, transform.position, transform.rotation);
+					nuevaBala.name = "bala";
 				}
 			}
 			if (dispararAmetralladoraREGALO)
@@ -102,9 +98,8 @@ public class disparadorCazador : MonoBehaviour
 					sonidoCamara.huboDispAmetralladora = true;
 					contadorAmet = 0;
 					efectoResplandorArma.hacerResplandor = true;
-					GameObject rotar02;
-					rotar02 = (GameObject)Instantiate(bala, transform.position, transform.rotation);
-					rotar02.name = "bala";
+					GameObject nuevaBala = (GameObject)Instantiate(bala, transform.position, transform.rotation);
+					nuevaBala.name = "bala";
 				}
 			}
 			if (disparar)
@@ -126,12 +121,10 @@ public class disparadorCazador : MonoBehaviour
 					// Re-arming unaVez lets the next request charge a round and play the sound
 					// again.
 					unaVez = true;
-					GameObject rotar05;
-					rotar05 = (GameObject)Instantiate(fuego, transform.position, transform.rotation);
-					rotar05.name = "fff";
-					GameObject rotar;
-					rotar = (GameObject)Instantiate(bala, transform.position, transform.rotation);
-					rotar.name = "bala";
+					GameObject nuevoFuego = (GameObject)Instantiate(fuego, transform.position, transform.rotation);
+					nuevoFuego.name = "fff";
+					GameObject nuevaBala = (GameObject)Instantiate(bala, transform.position, transform.rotation);
+					nuevaBala.name = "bala";
 				}
 			}
 		}

@@ -33,8 +33,8 @@ public class enemigo : MonoBehaviour
     {
         if (meDieron) return;
         meDieron = true;
-        GameObject  Square  = (GameObject) Instantiate(sangre,transform.position,transform.rotation);
-        Square.name = "sangre";
+        GameObject  nuevaSangre  = (GameObject) Instantiate(sangre,transform.position,transform.rotation);
+        nuevaSangre.name = "sangre";
         sonidoCamara.huboMuerteEnem = true;
  Destroy(gameObject,0.5f);
     }

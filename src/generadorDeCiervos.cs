@@ -57,27 +57,23 @@ public class generadorDeCiervos : MonoBehaviour
 			generarCiervo = false;
 			if (enPosicion == 1)
 			{
-				GameObject rotar;
-				rotar = (GameObject)Instantiate(ciervoZ1, transform.position, transform.rotation);
-				rotar.name = "ciervo";
+				GameObject nuevoCiervo = (GameObject)Instantiate(ciervoZ1, transform.position, transform.rotation);
+				nuevoCiervo.name = "ciervo";
 			}
 			if (enPosicion == 2)
 			{
-				GameObject rotar0;
-				rotar0 = (GameObject)Instantiate(ciervoZ2, transform.position, transform.rotation);
-				rotar0.name = "ciervo1";
+				GameObject nuevoCiervo = (GameObject)Instantiate(ciervoZ2, transform.position, transform.rotation);
+				nuevoCiervo.name = "ciervo1";
 			}
 			if (enPosicion == 3)
 			{
-				GameObject rotar02;
-				rotar02 = (GameObject)Instantiate(ciervoZ3, transform.position, transform.rotation);
-				rotar02.name = "ciervo2";
+				GameObject nuevoCiervo = (GameObject)Instantiate(ciervoZ3, transform.position, transform.rotation);
+				nuevoCiervo.name = "ciervo2";
 			}
 			if (enPosicion == 4)
 			{
-				GameObject rotar03;
-				rotar03 = (GameObject)Instantiate(ciervoZ4, transform.position, transform.rotation);
-				rotar03.name = "ciervo3";
+				GameObject nuevoCiervo = (GameObject)Instantiate(ciervoZ4, transform.position, transform.rotation);
+				nuevoCiervo.name = "ciervo3";
 			}
 		}
 	}

@@ -13,8 +13,8 @@ public class generadorDestello : MonoBehaviour
         if (generarDestello == true)
         {
             generarDestello = false;
-            GameObject  Square  = (GameObject) Instantiate(destello,transform.position,transform.rotation);
-            Square.name = "destello";
+            GameObject  nuevoDestello  = (GameObject) Instantiate(destello,transform.position,transform.rotation);
+            nuevoDestello.name = "destello";
         }
     }
 }

@@ -34,8 +34,8 @@ public class generadorEnemigos : MonoBehaviour
                 contador2 = 0;
                 if (habilitoEnvio)
                 {
-                    GameObject  Square  = (GameObject) Instantiate(enemigo,transform.position,transform.rotation);
-                    Square.name = "Enemigo";
+                    GameObject  nuevoEnemigo  = (GameObject) Instantiate(enemigo,transform.position,transform.rotation);
+                    nuevoEnemigo.name = "Enemigo";
                 }
             }
         }

@@ -19,19 +19,19 @@ public class misilJugador : MonoBehaviour
     {
         if (collisionInfo.gameObject.tag == "obstaculo")
         {
-            GameObject  Square  = (GameObject) Instantiate(explosion,transform.position,transform.rotation);
-            Square.name = "boom";
-            GameObject Square2 = (GameObject)Instantiate(radioMuerte, transform.position, transform.rotation);
-            Square2.name = "sss";
+            GameObject  nuevaExplosion  = (GameObject) Instantiate(explosion,transform.position,transform.rotation);
+            nuevaExplosion.name = "boom";
+            GameObject nuevoRadio = (GameObject)Instantiate(radioMuerte, transform.position, transform.rotation);
+            nuevoRadio.name = "sss";
             sonidoCamara.huboExplosion = true;
             Destroy(gameObject);
         }
         if (collisionInfo.gameObject.tag == "enemigo")
         {
-            GameObject Square = (GameObject)Instantiate(explosion, transform.position, transform.rotation);
-            Square.name = "boom";
-            GameObject Square2 = (GameObject)Instantiate(radioMuerte, transform.position, transform.rotation);
-            Square2.name = "sss";
+            GameObject nuevaExplosion = (GameObject)Instantiate(explosion, transform.position, transform.rotation);
+            nuevaExplosion.name = "boom";
+            GameObject nuevoRadio = (GameObject)Instantiate(radioMuerte, transform.position, transform.rotation);
+            nuevoRadio.name = "sss";
             sonidoCamara.huboExplosion = true;
             Destroy(gameObject);
         }

@@ -13,10 +13,10 @@ public class objetoExplosivo : MonoBehaviour
     }
     public virtual void OnMouseDown()
     {
-        GameObject  Square  = (GameObject) Instantiate(explosion,transform.position,transform.rotation);
-        Square.name = "boom";
-        GameObject Square2 = (GameObject)Instantiate(radioMuert, transform.position, transform.rotation);
-        Square2.name = "muerteRadio";
+        GameObject  nuevaExplosion  = (GameObject) Instantiate(explosion,transform.position,transform.rotation);
+        nuevaExplosion.name = "boom";
+        GameObject nuevoRadio = (GameObject)Instantiate(radioMuert, transform.position, transform.rotation);
+        nuevoRadio.name = "muerteRadio";
         sonidoCamara.huboExplosion = true;
         Destroy(gameObject);
     }

@@ -374,8 +374,8 @@ public class pruebaAnimacionesSoldado : MonoBehaviour
 			if (habilitoDisparo)
 			{
 				sonidoCamara.huboDisparoEnem = true;
-				GameObject rotar = (GameObject)Instantiate(balaEnemigo, transform.position, transform.rotation);
-				rotar.name = "pamm";
+				GameObject nuevaBala = (GameObject)Instantiate(balaEnemigo, transform.position, transform.rotation);
+				nuevaBala.name = "pamm";
 			}
 		}
 	}
@@ -388,11 +388,10 @@ public class pruebaAnimacionesSoldado : MonoBehaviour
 			// player bullet is worth 75 points and 50 money.
 			Destroy(gameObject, 5);
 			meDieron = true;
-			GameObject girar;
 			// Blood is offset in world space from the soldier's pivot: 3.5 up and 1 toward
 			// negative z.
-			girar = (GameObject)Instantiate(sangre, transform.position + new Vector3(0, 3.5f, -1), transform.rotation);
-			girar.name = "sangre";
+			GameObject nuevaSangre = (GameObject)Instantiate(sangre, transform.position + new Vector3(0, 3.5f, -1), transform.rotation);
+			nuevaSangre.name = "sangre";
 			vidasYpuntos.puntos = vidasYpuntos.puntos + 75;
 			vidasYpuntos.dinero = vidasYpuntos.dinero + 50;
 		}
@@ -423,9 +422,8 @@ public class pruebaAnimacionesSoldado : MonoBehaviour
 		// schedule destruction.
 		if (collisionInfo.gameObject.tag == "radioMuerte" && !meDieron)
 		{
-			GameObject girar0;
-			girar0 = (GameObject)Instantiate(sangre, transform.position + new Vector3(0, 3.5f, -1), transform.rotation);
-			girar0.name = "sangre";
+			GameObject nuevaSangre = (GameObject)Instantiate(sangre, transform.position + new Vector3(0, 3.5f, -1), transform.rotation);
+			nuevaSangre.name = "sangre";
 			meDieron = true;
 			vidasYpuntos.puntos = vidasYpuntos.puntos + 40;
 			vidasYpuntos.dinero = vidasYpuntos.dinero + 50;
