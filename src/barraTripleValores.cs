@@ -16,9 +16,9 @@ public class barraTripleValores:MonoBehaviour{
 	public float valorBarra1;
 	public float valorBarra2;
 	public float valorBarra3;
-	public static float valorBarra1Pubico;
-	public static float valorBarra2Pubico;
-	public static float valorBarra3Pubico;
+	public static float valorBarra1Publico;
+	public static float valorBarra2Publico;
+	public static float valorBarra3Publico;
 	public float anchoBordeBarra;
 	public Texture TexturaAbajo;
 	public Texture TexturaArriba;

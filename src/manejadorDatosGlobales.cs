@@ -17,16 +17,16 @@ public class manejadorDatosGlobales : MonoBehaviour
 	{
 		barraTripleValores.mostrarBarra = true;
 		dinero = PlayerPrefs.GetInt("dinero");
-		barraTripleValores.valorBarra1Pubico = habilidad = PlayerPrefs.GetInt("habilidad");
-		barraTripleValores.valorBarra2Pubico = experiencia = PlayerPrefs.GetInt("experiencia");
-		barraTripleValores.valorBarra3Pubico = PlayerPrefs.GetInt("dinero");
+		barraTripleValores.valorBarra1Publico = habilidad = PlayerPrefs.GetInt("habilidad");
+		barraTripleValores.valorBarra2Publico = experiencia = PlayerPrefs.GetInt("experiencia");
+		barraTripleValores.valorBarra3Publico = PlayerPrefs.GetInt("dinero");
 	}
 
 	public virtual void Update()
 	{
-		barraTripleValores.valorBarra1Pubico = habilidad;
-		barraTripleValores.valorBarra2Pubico = experiencia;
-		barraTripleValores.valorBarra3Pubico = dinero;
+		barraTripleValores.valorBarra1Publico = habilidad;
+		barraTripleValores.valorBarra2Publico = experiencia;
+		barraTripleValores.valorBarra3Publico = dinero;
 	}
 
 	public virtual void Main()

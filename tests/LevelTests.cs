@@ -150,6 +150,6 @@ public class LevelTests : GameTest
 		Assert.Contains("Equipment:", Texts);
 		Assert.Contains("Money: $ 450", Texts);
 		Assert.Equal(new[] { 46.2f, 46.2f, 41.25f }, Engine.drawn.Where(d => d.text == "TexturaCarga1").Select(d => d.rect.width));
-		Assert.Equal(new[] { 30f, 15f, 450f }, new[] { barraTripleValores.valorBarra1Pubico, barraTripleValores.valorBarra2Pubico, barraTripleValores.valorBarra3Pubico });
+		Assert.Equal(new[] { 30f, 15f, 450f }, new[] { barraTripleValores.valorBarra1Publico, barraTripleValores.valorBarra2Publico, barraTripleValores.valorBarra3Publico });
 	}
 }
