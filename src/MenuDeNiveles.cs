@@ -76,7 +76,7 @@ public class MenuDeNiveles : MonoBehaviour {//y esta clase define los botones de
 	public		void OnGUI () {
 		 float scalex = Screen.width / 800.0f;
    float scaley = Screen.height / 480.0f;
-   GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (scalex, scaley, 1.0f));
+   GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (scalex, scaley, 1.0f));
 
 		GUI.skin=menuSkin;
 		

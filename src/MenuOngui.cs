@@ -51,7 +51,7 @@ public class MenuOngui : MonoBehaviour {
 	 public		void OnGUI () {
 		 float scalex = Screen.width / 800.0f;
    float scaley = Screen.height / 480.0f;
-   GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (scalex, scaley, 1.0f));
+   GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (scalex, scaley, 1.0f));
 
 		GUI.skin=menuSkin;
 		float moverX = (Screen.width*0) - (scalex*0.5f);

@@ -14,7 +14,7 @@ public class aparecedorDeJugadorAleatorio : MonoBehaviour
 		valorAleaotrio = Random.value;
 		if (valorAleaotrio >= 0 && valorAleaotrio < 0.33f)
 		{
-			transform.position = new Vector3(0, 0, 0);
+			transform.position = Vector3.zero;
 		}
 		if (valorAleaotrio >= 0.33f && valorAleaotrio < 0.66f)
 		{

@@ -25,7 +25,7 @@ public static bool cambiaron = false;//uso static poniendolo asi?
 		{
 		cambiaron = false;
 		paraSen = 0;
-		transform.localPosition = new Vector3 ( 0, 0 , 0);//posicion original de ese cuento de mierda
+		transform.localPosition = Vector3.zero;//posicion original de ese cuento de mierda
 		}
 	}
 	
